@@ -1,0 +1,7 @@
+namespace DataManager
+{
+    /// <summary>
+    /// データ種別列挙
+    /// </summary>
+    public enum DataStyle { PROPERTY, IMAGE, DATA}
+}

@@ -1,0 +1,7 @@
+namespace SoldeMex.JalderiaChart
+{
+    /// <summary>
+    /// 交点指定の位置関係を示す列挙
+    /// </summary>
+    public enum IntersectionStyle { Relativity, Absolutely }
+}

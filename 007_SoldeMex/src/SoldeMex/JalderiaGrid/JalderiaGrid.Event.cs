@@ -1,0 +1,12 @@
+using SoldeMex.JalderiaLibrary;
+
+
+namespace SoldeMex.JalderiaGrid
+{
+    /// <summary>
+    /// イベント関係クラス
+    /// </summary>
+    public partial class JalderiaGrid
+    {
+    }
+}
