@@ -33,3 +33,38 @@ namespace UnmngdMem.LockableMemory.RgbArray
 		int BitDepth { get; }
 	}
 }
+
+namespace UnmngdMem.LockableMemory.IntArray
+{
+	public interface ILockableIntArray: ILockableArray<Int_Array>, IDisposable
+	{
+	}
+}
+
+namespace UnmngdMem.LockableMemory.FloatArray
+{
+	public interface ILockableFloatArray: ILockableArray<Float_Array>, IDisposable
+	{
+	}
+}
+
+namespace UnmngdMem.LockableMemory.ShortArray
+{
+	public interface ILockableShortArray: ILockableArray<Short_Array>, IDisposable
+	{
+	}
+}
+
+namespace UnmngdMem.LockableMemory.ByteArray
+{
+	public interface ILockableByteArray: ILockableArray<Byte_Array>, IDisposable
+	{
+	}
+}
+
+namespace UnmngdMem.LockableMemory.DoubleArray
+{
+	public interface ILockableDoubleArray: ILockableArray<Double_Array>, IDisposable
+	{
+	}
+}

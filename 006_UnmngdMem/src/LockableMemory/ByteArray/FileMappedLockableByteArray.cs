@@ -8,7 +8,7 @@ namespace UnmngdMem.LockableMemory.ByteArray
     /// one lock is held.
     /// </summary>
     [Serializable]
-    internal class FileMappedLockableByteArray : FileMappedArray, ILockableByteArray
+    internal class FileMappedLockableByteArray : FileMappedArray, ILockableByteArray, ISerializable
     {
         private const String _ArrayName     = "bytearray";
         private const String _ArraySizeName = "arraysize";

@@ -8,7 +8,7 @@ namespace UnmngdMem.LockableMemory.DoubleArray
     /// one lock is held.
     /// </summary>
     [Serializable]
-    internal class FileMappedLockableDoubleArray : FileMappedArray, ILockableDoubleArray
+    internal class FileMappedLockableDoubleArray : FileMappedArray, ILockableDoubleArray, ISerializable
     {
         private const String _ArrayName = "doublearray";
         private const String _ArraySizeName = "arraysize";
