@@ -73,14 +73,14 @@ namespace Plugin
         /// <param name="errorCheck">非アクティブチェック</param>
         /// <param name="TotalFileSize">ファイルサイズ</param>
         /// <param name="TotalFileCount">ファイルカウント</param>
-        bool LoadFile(Manager dataManager, string fileName, string templateFileName, bool errorCheck, double TotalFileSize, double TotalFileCount);
+        bool LoadFile(DataManager.Manager dataManager, string fileName, string templateFileName, bool errorCheck, double TotalFileSize, double TotalFileCount);
         /// <summary>
         /// セーブ用のメソッド 指定ファイルからデータベースを作成する
         /// </summary>
         /// <param name="dataManager">データ管理クラス</param>
         /// <param name="fileName">ファイル名</param>
         /// <param name="outputFileName">出力ファイル名</param>
-        bool SaveFile(Manager dataManager, string fileName, string outputFileName);
+        bool SaveFile(DataManager.Manager dataManager, string fileName, string outputFileName);
         /// <summary>
         /// プラグインが有効であるかをチェックを行う
         /// </summary>

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using SoldeMex.JalderiaGraphical;
 using SoldeMex.JalderiaLibrary;
-using SoldeMex.XeLibrary;
 using SoldeMex.JalderiaChart;
 
 namespace SoldeMex.JalderiaOverlay
