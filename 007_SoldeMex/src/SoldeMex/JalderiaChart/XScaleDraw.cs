@@ -225,7 +225,7 @@ namespace SoldeMex.JalderiaChart
                         // whichever frame edge the X axis sits on.
                         textPosition.X = JalderiaChart.Frame.ViewRectangle.Right;
                         // テキスト位置Y座標をX軸の位置で変える
-                        textPosition.Y = JalderiaChart.XAxis.Position == XAxisPosition.Bottom ?
+                        textPosition.Y = JalderiaChart.XAxis.Position == AxisPosition.BottomLeft ?
                             JalderiaChart.Frame.ViewRectangle.Bottom - textSize.Height / 2 :
                             JalderiaChart.Frame.ViewRectangle.Top - textSize.Height / 2;
 

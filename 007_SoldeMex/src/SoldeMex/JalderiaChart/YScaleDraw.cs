@@ -213,7 +213,7 @@ namespace SoldeMex.JalderiaChart
                         PointF textPosition = PointF.Empty;
                         // テキスト位置X座標をY軸の位置で変える
                         textPosition.X =
-                            JalderiaChart.YAxis.Position == YAxisPosition.Left ?
+                            JalderiaChart.YAxis.Position == AxisPosition.BottomLeft ?
                             yAxisTopRightPosition.X :
                             yAxisTopRightPosition.X - textSize.Width;
                         // テキスト位置Y座標を上端に合わせる
@@ -230,7 +230,7 @@ namespace SoldeMex.JalderiaChart
                         // テキスト描画位置を取得する
                         PointF textPosition = PointF.Empty;
                         // テキスト位置X座標をY軸の位置で変える
-                        textPosition.X = JalderiaChart.YAxis.Position == YAxisPosition.Left ?
+                        textPosition.X = JalderiaChart.YAxis.Position == AxisPosition.BottomLeft ?
                             JalderiaChart.Frame.ViewRectangle.Left :
                             JalderiaChart.Frame.ViewRectangle.Right - textSize.Width;
                         // テキスト位置Y座標を上端に合わせる

@@ -84,7 +84,7 @@ namespace SoldeMex.JalderiaImage
 			_JalderiaImage = parent as JalderiaImage;
 			//親が設定されないと落とす
 			if (_JalderiaImage == null)
-				throw new JalderiaException(ErrorInformation.OverlaySetUp);
+				throw new JalderiaException(JalderiaLibrary.ErrorInformation.OverlaySetUp);
 		}
 
 		/// <summary>

@@ -75,7 +75,7 @@ namespace SoldeMex.JalderiaLibrary
         /// <param name="rect1">指定矩形１</param>
         /// <param name="rect2">指定矩形２</param>
         /// <returns>指定した２矩形を全て含む最小の矩形</returns>
-        public static RectangleF AddRectangle(RectangleF rect1, RectangleF rect2)
+        public static RectangleF AddRectangle(this RectangleF rect1, RectangleF rect2)
         {
             // An empty rectangle is treated as absent, so it does not pull the union back toward
             // the origin.

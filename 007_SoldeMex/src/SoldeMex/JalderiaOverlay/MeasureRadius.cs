@@ -408,7 +408,7 @@ namespace SoldeMex.JalderiaOverlay
 			}
 			else
 			{
-				throw new JalderiaException(ErrorInformation.ErrorSystem);
+				throw new JalderiaException(SoldeMex.JalderiaChart.ErrorInformation.ErrorSystem);
 			}
 		}
 
@@ -461,7 +461,7 @@ namespace SoldeMex.JalderiaOverlay
 			}
 			catch (OverflowException ex)
 			{
-				throw new JalderiaException(ErrorInformation.ErrorSystem, ex);
+				throw new JalderiaException(SoldeMex.JalderiaChart.ErrorInformation.ErrorSystem, ex);
 			}
 		}
 
