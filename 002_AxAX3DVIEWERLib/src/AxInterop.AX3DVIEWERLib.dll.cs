@@ -35,4 +35,52 @@ namespace AxAX3DVIEWERLib {
             parent.RaiseOnError(parent, e);
         }
     }
+    
+    public delegate void _DAx3dViewerEvents_UpdateEventHandler(object sender, _DAx3dViewerEvents_UpdateEvent e);
+    
+    /// <summary>
+    /// Arguments of the control's Update event as the multicaster hands them to UpdateEvent.
+    /// </summary>
+    public class _DAx3dViewerEvents_UpdateEvent {
+        
+        public AX3DVIEWERLib.Update3DCBMsg lCode;
+        
+        public object varParam1;
+        
+        public object varParam2;
+        
+        public _DAx3dViewerEvents_UpdateEvent(AX3DVIEWERLib.Update3DCBMsg lCode, object varParam1, object varParam2) {
+            this.lCode = lCode;
+            this.varParam1 = varParam1;
+            this.varParam2 = varParam2;
+        }
+    }
+    
+    public delegate void _DAx3dViewerEvents_NotifyEventHandler(object sender, _DAx3dViewerEvents_NotifyEvent e);
+    
+    public class _DAx3dViewerEvents_NotifyEvent {
+        
+        public AX3DVIEWERLib.Update3DCBMsg lCode;
+        
+        public object varParam1;
+        
+        public object varParam2;
+        
+        public _DAx3dViewerEvents_NotifyEvent(AX3DVIEWERLib.Update3DCBMsg lCode, object varParam1, object varParam2) {
+            this.lCode = lCode;
+            this.varParam1 = varParam1;
+            this.varParam2 = varParam2;
+        }
+    }
+    
+    public delegate void _DAx3dViewerEvents_ErrorEventHandler(object sender, _DAx3dViewerEvents_ErrorEvent e);
+    
+    public class _DAx3dViewerEvents_ErrorEvent {
+        
+        public AX3DVIEWERLib.ErrorCode lCode;
+        
+        public _DAx3dViewerEvents_ErrorEvent(AX3DVIEWERLib.ErrorCode lCode) {
+            this.lCode = lCode;
+        }
+    }
 }

@@ -77,7 +77,7 @@ namespace AX3DVIEWERLib {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("AX3DVIEWERLib._DAx3dViewerEvents\0\0")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
-    public class Ax3dViewerClass : _DAx3dViewer, Ax3dViewer, _DAx3dViewerEvents_Event {
+    public partial class Ax3dViewerClass : _DAx3dViewer, Ax3dViewer, _DAx3dViewerEvents_Event {
         
         /// <summary>
         /// Every member here is extern with InternalCall, so the runtime supplies the call through

@@ -12,7 +12,7 @@ namespace AX3DVIEWERLib
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
-    public interface _DAx3dViewer
+    public partial interface _DAx3dViewer
     {
         /// <summary>
         /// PreserveSig means a failing call comes back as a false return rather than an exception,

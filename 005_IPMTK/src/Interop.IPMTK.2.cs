@@ -225,5 +225,7 @@ namespace IPMTK
         public virtual extern void DeleteHandle([In, MarshalAs(UnmanagedType.IUnknown)] object Handle);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ProcessX([In, MarshalAs(UnmanagedType.IUnknown)] object Handle, [In] long lLabelingPtr, [In] int lWidth, [In] int lHeight, [In] int LabelNo, [In] double dOverlappedRatio, out int pParticleCnt);
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IFourierTransformEvents_FftProgressEventHandler FftProgress;
     }
 }
