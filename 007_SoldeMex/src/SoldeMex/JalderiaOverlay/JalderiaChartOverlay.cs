@@ -110,6 +110,7 @@ namespace SoldeMex.JalderiaOverlay
         public JalderiaChartOverlay(string key)
         {
             this.KeyInitialValue = key;
+            this._Key = key;
         }
 
         public virtual void InitializeMemver()
