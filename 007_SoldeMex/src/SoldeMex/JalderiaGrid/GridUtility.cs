@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using SoldeMex.JalderiaLibrary;
 
@@ -62,17 +63,7 @@ namespace SoldeMex.JalderiaGrid
         /// </summary>
         public static ColumnItem GetColumnItemUnderMouse(JalderiaGrid grid, Point point)
         {
-            if (grid.ColumnVisible)
-            {
-                foreach (ColumnItem item in grid.Columns)
-                {
-                    if (item.ItemVisible && Contains(grid, item, point))
-                    {
-                        return item;
-                    }
-                }
-            }
-            return null;
+            return GetLabelItemUnderMouse(grid, grid.Columns, grid.ColumnVisible, point);
         }
 
         /// <summary>
@@ -80,9 +71,14 @@ namespace SoldeMex.JalderiaGrid
         /// </summary>
         public static RowItem GetRowItemUnderMouse(JalderiaGrid grid, Point point)
         {
-            if (grid.RowVisible)
+            return GetLabelItemUnderMouse(grid, grid.Rows, grid.RowVisible, point);
+        }
+
+        private static GenericType GetLabelItemUnderMouse<GenericType>(JalderiaGrid grid, List<GenericType> items, bool visible, Point point) where GenericType : LabelItem
+        {
+            if (visible)
             {
-                foreach (RowItem item in grid.Rows)
+                foreach (GenericType item in items)
                 {
                     if (item.ItemVisible && Contains(grid, item, point))
                     {
