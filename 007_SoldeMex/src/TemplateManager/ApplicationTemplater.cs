@@ -1,14 +1,11 @@
-using System.Collections.Generic;
-
 namespace TemplateManager
 {
     /// <summary>
     /// Saves and loads the application components. On export each component first stores the
     /// file's data it keeps; on Initialize it recovers that data into the data manager.
     /// </summary>
-    internal class ApplicationTemplater : ITemplate
+    internal class ApplicationTemplater : ComponentTemplater<IApplicationComponent>
     {
-        private List<IApplicationComponent> _ApplicationComponents = new List<IApplicationComponent>();
         private DataManager.Manager _DataManager;
         private string _FileName;
 
@@ -16,7 +13,7 @@ namespace TemplateManager
         {
             _DataManager = dataManager;
             _FileName = fileName;
-            foreach (IApplicationComponent applicationComponent in _ApplicationComponents)
+            foreach (IApplicationComponent applicationComponent in _Components)
             {
                 applicationComponent.Recovery(dataManager, fileName);
             }
@@ -24,22 +21,22 @@ namespace TemplateManager
 
         public void AddApplicationComponent(IApplicationComponent applicationComponent)
         {
-            _ApplicationComponents.Add(applicationComponent);
+            _Components.Add(applicationComponent);
         }
 
         public void RemoveApplicationComponent(IApplicationComponent applicationComponent)
         {
-            _ApplicationComponents.Remove(applicationComponent);
+            _Components.Remove(applicationComponent);
         }
 
         /// <summary>
         /// Before Initialize there is no file to store from, and only the components are saved.
         /// </summary>
-        public bool Serialize(string fileName)
+        public override bool Serialize(string fileName)
         {
             if (_DataManager != null)
             {
-                foreach (IApplicationComponent applicationComponent in _ApplicationComponents)
+                foreach (IApplicationComponent applicationComponent in _Components)
                 {
                     if (!applicationComponent.Store(_DataManager, _FileName))
                     {
@@ -47,22 +44,7 @@ namespace TemplateManager
                     }
                 }
             }
-            return TemplateLibrary.DefaultSerialize(fileName, _ApplicationComponents);
-        }
-
-        public bool Deserialize(string fileName)
-        {
-            object target;
-            if (!TemplateLibrary.DefaultDeserialize(fileName, out target))
-            {
-                return false;
-            }
-            if (!TemplateLibrary.IsObject<List<IApplicationComponent>>(target))
-            {
-                return false;
-            }
-            _ApplicationComponents = (List<IApplicationComponent>)target;
-            return true;
+            return base.Serialize(fileName);
         }
     }
 }

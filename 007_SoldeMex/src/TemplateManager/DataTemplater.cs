@@ -1,13 +1,10 @@
-using System.Collections.Generic;
-
 namespace TemplateManager
 {
     /// <summary>
     /// Saves and loads the data components, which set up the data stores a file needs.
     /// </summary>
-    internal class DataTemplater : ITemplate
+    internal class DataTemplater : ComponentTemplater<IDataComponent>
     {
-        private List<IDataComponent> _DataComponents = new List<IDataComponent>();
         private DataManager.Manager _DataManager;
         private ControlManager.Manager _ControlManager;
         private string _FileName;
@@ -20,7 +17,7 @@ namespace TemplateManager
             _DataManager = dataManager;
             _ControlManager = controlManager;
             _FileName = fileName;
-            foreach (IDataComponent dataComponent in _DataComponents)
+            foreach (IDataComponent dataComponent in _Components)
             {
                 dataComponent.FileName = fileName;
                 dataComponent.Setup(dataManager, controlManager);
@@ -37,7 +34,7 @@ namespace TemplateManager
             {
                 return false;
             }
-            foreach (IDataComponent dataComponent in _DataComponents)
+            foreach (IDataComponent dataComponent in _Components)
             {
                 dataComponent.FileName = _FileName;
                 if (!_DataManager.Contains(dataComponent.GetDataBaseName(_FileName)))
@@ -45,26 +42,6 @@ namespace TemplateManager
                     dataComponent.Setup(_DataManager, _ControlManager);
                 }
             }
-            return true;
-        }
-
-        public bool Serialize(string fileName)
-        {
-            return TemplateLibrary.DefaultSerialize(fileName, _DataComponents);
-        }
-
-        public bool Deserialize(string fileName)
-        {
-            object target;
-            if (!TemplateLibrary.DefaultDeserialize(fileName, out target))
-            {
-                return false;
-            }
-            if (!TemplateLibrary.IsObject<List<IDataComponent>>(target))
-            {
-                return false;
-            }
-            _DataComponents = (List<IDataComponent>)target;
             return true;
         }
     }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 
 namespace TemplateManager
@@ -6,17 +5,15 @@ namespace TemplateManager
     /// <summary>
     /// Saves and loads the image-process components, and runs them in order on a file.
     /// </summary>
-    internal class ImageProcessTemplater : ITemplate
+    internal class ImageProcessTemplater : ComponentTemplater<IImageProcessComponent>
     {
-        private List<IImageProcessComponent> _ImageProcessComponents = new List<IImageProcessComponent>();
-
         /// <summary>
         /// Runs the processes in order; a process that fails stops the ones after it, which would
         /// work on its result.
         /// </summary>
         public void Initialize(string fileName, DataManager.Manager dataManager)
         {
-            foreach (IImageProcessComponent imageProcessComponent in _ImageProcessComponents)
+            foreach (IImageProcessComponent imageProcessComponent in _Components)
             {
                 if (!imageProcessComponent.Process(dataManager, fileName))
                 {
@@ -27,27 +24,17 @@ namespace TemplateManager
 
         public void AddImageProcessComponent(IImageProcessComponent imageProcessComponent)
         {
-            _ImageProcessComponents.Add(imageProcessComponent);
+            _Components.Add(imageProcessComponent);
         }
 
         public void RemoveImageProcessComponent(IImageProcessComponent imageProcessComponent)
         {
-            _ImageProcessComponents.Remove(imageProcessComponent);
+            _Components.Remove(imageProcessComponent);
         }
 
         public IImageProcessComponent[] GetImageProcessComponents()
         {
-            return _ImageProcessComponents.ToArray();
-        }
-
-        public bool Serialize(string fileName)
-        {
-            return TemplateLibrary.DefaultSerialize(fileName, _ImageProcessComponents);
-        }
-
-        public bool Deserialize(string fileName)
-        {
-            return Deserialize(fileName, false);
+            return _Components.ToArray();
         }
 
         /// <summary>
@@ -60,18 +47,7 @@ namespace TemplateManager
             {
                 return true;
             }
-
-            object target;
-            if (!TemplateLibrary.DefaultDeserialize(fileName, out target))
-            {
-                return false;
-            }
-            if (!TemplateLibrary.IsObject<List<IImageProcessComponent>>(target))
-            {
-                return false;
-            }
-            _ImageProcessComponents = (List<IImageProcessComponent>)target;
-            return true;
+            return Deserialize(fileName);
         }
     }
 }
