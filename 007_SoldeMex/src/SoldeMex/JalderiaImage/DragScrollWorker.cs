@@ -40,6 +40,7 @@ namespace SoldeMex.JalderiaImage
         private JalderiaImage _JalderiaImage;
         public DragScrollWorker(JalderiaImage imageViewer) {
             _JalderiaImage = imageViewer;
+            InitializeMember();
         }
 
         private void InitializeMember() {
