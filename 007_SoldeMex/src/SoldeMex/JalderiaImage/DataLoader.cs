@@ -150,9 +150,8 @@ namespace SoldeMex.JalderiaImage
         //Dataの要素番号から座標を算出
         private Point ConvertLocation(int index, int width, int height) {
             Point returnValue = Point.Empty;
-            // The index is split by height, not width: with height 4, index 9 maps to X 1, Y 2.
-            returnValue.X = index % height;
-            returnValue.Y = index / height;
+            returnValue.X = index % width;
+            returnValue.Y = index / width;
             return returnValue;
         }
         //Dataから合った色を作り出す．
@@ -174,7 +173,7 @@ namespace SoldeMex.JalderiaImage
         private int ConvertIndex(Point location) {
             if (Image != null)
                 if(ImageControlLibrary.ContainsImage(Image, location))
-                    return Image.Height * location.Y + location.X;
+                    return Image.Width * location.Y + location.X;
             return -1;
         }
         public override object GetInformation(Point location) {
