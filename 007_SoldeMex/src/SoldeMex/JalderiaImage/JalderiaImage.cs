@@ -207,31 +207,7 @@ namespace SoldeMex.JalderiaImage
 
         #endregion
 
-        #region Zoom and scroll
-
-        /// <summary>
-        /// One zoom step up, about the centre
-        /// </summary>
-        public void ZoomIn()
-        {
-            _ZoomWorker.ZoomIn();
-        }
-
-        /// <summary>
-        /// One zoom step down, about the centre
-        /// </summary>
-        public void ZoomOut()
-        {
-            _ZoomWorker.ZoomOut();
-        }
-
-        /// <summary>
-        /// Zoom so the whole image fits the control
-        /// </summary>
-        public bool FitZoom()
-        {
-            return _ZoomWorker.FitZoom();
-        }
+        #region Scroll
 
         /// <summary>
         /// Scrolls so the centre of the given image rectangle is at the centre of the control.
