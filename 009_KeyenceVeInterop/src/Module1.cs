@@ -306,21 +306,21 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The sentinel is written to offset 4 before InitializeStringConvert runs. For
-    /// EnvironmentLanguage it is then overwritten with the resolved engineer language, so offset 4
-    /// never keeps -1 once a converter exists.
+    /// The sentinel is written to the language slot after the converter pointer before
+    /// InitializeStringConvert runs. For EnvironmentLanguage it is then overwritten with the
+    /// resolved engineer language, so the slot never keeps -1 once a converter exists.
     /// </summary>
     internal static unsafe stringConvertController* InitializeStringConvertController(stringConvertController* controller)
     {
         *(stringConvert**)controller = null;
         if (GetSslUnitOperationFlag(GetCommSslInstance()) == 0)
         {
-            *(int*)((byte*)controller + 4) = (int)FallbackLanguage;
+            *(int*)((byte*)controller + IntPtr.Size) = (int)FallbackLanguage;
             InitializeStringConvert(controller, FallbackLanguage);
         }
         else
         {
-            *(int*)((byte*)controller + 4) = (int)EnvironmentLanguage;
+            *(int*)((byte*)controller + IntPtr.Size) = (int)EnvironmentLanguage;
             InitializeStringConvert(controller, EnvironmentLanguage);
         }
         return controller;
@@ -341,12 +341,12 @@ internal partial class Module1
             if (EnvironmentLanguage == languageType)
             {
                 AppGlobalEnvMiscParamBody* globalEnvParam = GetGlobalEnvParam(GetProjectManagerInstance());
-                languagePtr = (int*)((byte*)controller + 4);
+                languagePtr = (int*)((byte*)controller + IntPtr.Size);
                 *languagePtr = GetEngineerLanguage(globalEnvParam);
             }
             else
             {
-                languagePtr = (int*)((byte*)controller + 4);
+                languagePtr = (int*)((byte*)controller + IntPtr.Size);
                 *languagePtr = (int)languageType;
             }
             *(stringConvert**)controller = CreateStringConvert(*languagePtr);
@@ -365,7 +365,7 @@ internal partial class Module1
     {
         if (stringConvertControllerInstance == null)
         {
-            stringConvertController* allocated = (stringConvertController*)@new(8u);
+            stringConvertController* allocated = (stringConvertController*)@new(16u);
             bool isAllocationExternallyVisible = false;
             stringConvertController* controller;
             try
@@ -398,7 +398,7 @@ internal partial class Module1
 
     internal static unsafe int GetLanguageType(stringConvertController* controller)
     {
-        return *(int*)((byte*)controller + 4);
+        return *(int*)((byte*)controller + IntPtr.Size);
     }
 
     /// <summary>
@@ -408,7 +408,7 @@ internal partial class Module1
     internal static unsafe FileSystemStringConvertController* InitializeFileSystemStringConvertController(FileSystemStringConvertController* controller)
     {
         *(stringConvert**)controller = null;
-        *(int*)((byte*)controller + 4) = -1;
+        *(int*)((byte*)controller + IntPtr.Size) = -1;
         stringConvert* converter = CreateStringConvert(-1);
         *(stringConvert**)controller = converter;
         if (converter == null)
@@ -426,7 +426,7 @@ internal partial class Module1
     {
         if (fileSystemStringConvertControllerInstance == null)
         {
-            FileSystemStringConvertController* allocated = (FileSystemStringConvertController*)@new(8u);
+            FileSystemStringConvertController* allocated = (FileSystemStringConvertController*)@new(16u);
             bool isAllocationExternallyVisible = false;
             FileSystemStringConvertController* controller;
             try
@@ -456,7 +456,7 @@ internal partial class Module1
 
     internal static unsafe int GetConvType(FileSystemStringConvertController* controller)
     {
-        return *(int*)((byte*)controller + 4);
+        return *(int*)((byte*)controller + IntPtr.Size);
     }
 
     internal static unsafe string StringConvertFromNative(stringConvert* converter, IntPtr ptr)

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Keyence.Ve.Interop {
     [StructLayout(LayoutKind.Sequential)]
-    public struct VapiStatus {
+    public partial struct VapiStatus {
         /// <summary>
         /// Sole field of a sequential struct, so the layout matches a single int status code passed
         /// across the native boundary.

@@ -225,7 +225,7 @@ namespace Keyence.Ve.Interop
 						Module1.wm((AppSettingId *)tmp);
 						// The multi-language name is prepared with the same 60-character limit
 						// that the name property enforces.
-						Module1.adk((AppMultiLanguageString *)((IntPtr)((int)tmp + 104)), 0, (int)MAX_SETTING_NAME_LENGTH);
+						Module1.adk((AppMultiLanguageString *)((IntPtr)((byte*)tmp + 104)), 0, (int)MAX_SETTING_NAME_LENGTH);
 						p = tmp;
 					}
 					else
@@ -302,7 +302,7 @@ namespace Keyence.Ve.Interop
 					{
 						// The name object at offset 104 must be torn down before the block that
 						// contains it is deleted.
-						Module1.adj((AppMultiLanguageString *)((IntPtr)((int)p + 104)));
+						Module1.adj((AppMultiLanguageString *)((IntPtr)((byte*)p + 104)));
 						Module1.delete((void *)p);
 					}
 					_uthis = null;
@@ -334,7 +334,7 @@ namespace Keyence.Ve.Interop
 						pInstance = Module1.si();
 						// The name is stored at offset 8 and converted by the shared string
 						// converter.
-						pch = (IntPtr)(void *)((IntPtr)((uint)_uthis + 8));
+						pch = (IntPtr)(void *)((IntPtr)((byte*)_uthis + 8));
 						_tmp = Module1.sj(pInstance, pch);
 					}
 					return _tmp;
@@ -370,12 +370,12 @@ namespace Keyence.Ve.Interop
 						}
 						// The destination count 61 is the 60-character name limit plus its
 						// terminator.
-						Module1.strncpy_s((sbyte *)((IntPtr)((uint)_uthis + 8)), 61, (sbyte *)((void *)_result), uint.MaxValue);
+						Module1.strncpy_s((sbyte *)((IntPtr)((byte*)_uthis + 8)), 61, (sbyte *)((void *)_result), uint.MaxValue);
 						Marshal.FreeHGlobal((IntPtr)((void *)_result));
 					}
 					else
 					{
-						Module1.strncpy_s((sbyte *)((IntPtr)((uint)_uthis + 8)), 61, (sbyte *)((void *)_result), uint.MaxValue);
+						Module1.strncpy_s((sbyte *)((IntPtr)((byte*)_uthis + 8)), 61, (sbyte *)((void *)_result), uint.MaxValue);
 						Marshal.FreeHGlobal((IntPtr)((void *)_result));
 					}
 				}
@@ -390,7 +390,7 @@ namespace Keyence.Ve.Interop
 				{
 
 					// The fixed-size version text is read as ANSI from offset 69.
-					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((uint)_uthis + 69)));
+					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((byte*)_uthis + 69)));
 				}
 				set
 				{
@@ -415,7 +415,7 @@ namespace Keyence.Ve.Interop
 						// is not released on this path.
 						throw new System.IndexOutOfRangeException();
 					}
-					Module1.strncpy_s((sbyte *)((IntPtr)((uint)_uthis + 69)), 8, (sbyte *)((void *)_result), uint.MaxValue);
+					Module1.strncpy_s((sbyte *)((IntPtr)((byte*)_uthis + 69)), 8, (sbyte *)((void *)_result), uint.MaxValue);
 					Marshal.FreeHGlobal((IntPtr)((void *)_result));
 				}
 			}
@@ -428,7 +428,7 @@ namespace Keyence.Ve.Interop
 				get
 				{
 
-					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((uint)_uthis + 77)));
+					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((byte*)_uthis + 77)));
 				}
 				set
 				{
@@ -450,7 +450,7 @@ namespace Keyence.Ve.Interop
 					{
 						throw new System.IndexOutOfRangeException();
 					}
-					Module1.strncpy_s((sbyte *)((IntPtr)((uint)_uthis + 77)), 8, (sbyte *)((void *)_result), uint.MaxValue);
+					Module1.strncpy_s((sbyte *)((IntPtr)((byte*)_uthis + 77)), 8, (sbyte *)((void *)_result), uint.MaxValue);
 					Marshal.FreeHGlobal((IntPtr)((void *)_result));
 				}
 			}
@@ -463,7 +463,7 @@ namespace Keyence.Ve.Interop
 				get
 				{
 
-					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((uint)_uthis + 85)));
+					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((byte*)_uthis + 85)));
 				}
 				set
 				{
@@ -485,7 +485,7 @@ namespace Keyence.Ve.Interop
 					{
 						throw new System.IndexOutOfRangeException();
 					}
-					Module1.strncpy_s((sbyte *)((IntPtr)((uint)_uthis + 85)), 8, (sbyte *)((void *)_result), uint.MaxValue);
+					Module1.strncpy_s((sbyte *)((IntPtr)((byte*)_uthis + 85)), 8, (sbyte *)((void *)_result), uint.MaxValue);
 					Marshal.FreeHGlobal((IntPtr)((void *)_result));
 				}
 			}
@@ -498,7 +498,7 @@ namespace Keyence.Ve.Interop
 				get
 				{
 
-					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((uint)_uthis + 93)));
+					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((byte*)_uthis + 93)));
 				}
 				set
 				{
@@ -520,7 +520,7 @@ namespace Keyence.Ve.Interop
 					{
 						throw new System.IndexOutOfRangeException();
 					}
-					Module1.strncpy_s((sbyte *)((IntPtr)((uint)_uthis + 93)), 8, (sbyte *)((void *)_result), uint.MaxValue);
+					Module1.strncpy_s((sbyte *)((IntPtr)((byte*)_uthis + 93)), 8, (sbyte *)((void *)_result), uint.MaxValue);
 					Marshal.FreeHGlobal((IntPtr)((void *)_result));
 				}
 			}
@@ -551,7 +551,7 @@ namespace Keyence.Ve.Interop
 				{
 					if (tmp != null)
 					{
-						Module1.adk((AppMultiLanguageString *)((IntPtr)((int)tmp + 36)), 0, 60);
+						Module1.adk((AppMultiLanguageString *)((IntPtr)((byte*)tmp + 36)), 0, 60);
 						p = tmp;
 					}
 					else
@@ -618,7 +618,7 @@ namespace Keyence.Ve.Interop
 					{
 						// The name object at offset 36 must be torn down before the block that
 						// contains it is deleted.
-						Module1.adj((AppMultiLanguageString *)((IntPtr)((int)p + 36)));
+						Module1.adj((AppMultiLanguageString *)((IntPtr)((byte*)p + 36)));
 						Module1.delete((void *)p);
 					}
 					_uthis = null;
@@ -656,7 +656,7 @@ namespace Keyence.Ve.Interop
 				get
 				{
 
-					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((uint)_uthis + 4)));
+					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((byte*)_uthis + 4)));
 				}
 				set
 				{
@@ -679,7 +679,7 @@ namespace Keyence.Ve.Interop
 					{
 						throw new System.IndexOutOfRangeException();
 					}
-					Module1.strncpy_s((sbyte *)((IntPtr)((uint)_uthis + 4)), 8, (sbyte *)((void *)_result), uint.MaxValue);
+					Module1.strncpy_s((sbyte *)((IntPtr)((byte*)_uthis + 4)), 8, (sbyte *)((void *)_result), uint.MaxValue);
 					Marshal.FreeHGlobal((IntPtr)((void *)_result));
 				}
 			}
@@ -692,7 +692,7 @@ namespace Keyence.Ve.Interop
 				get
 				{
 
-					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((uint)_uthis + 12)));
+					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((byte*)_uthis + 12)));
 				}
 				set
 				{
@@ -714,7 +714,7 @@ namespace Keyence.Ve.Interop
 					{
 						throw new System.IndexOutOfRangeException();
 					}
-					Module1.strncpy_s((sbyte *)((IntPtr)((uint)_uthis + 12)), 8, (sbyte *)((void *)_result), uint.MaxValue);
+					Module1.strncpy_s((sbyte *)((IntPtr)((byte*)_uthis + 12)), 8, (sbyte *)((void *)_result), uint.MaxValue);
 					Marshal.FreeHGlobal((IntPtr)((void *)_result));
 				}
 			}
@@ -727,7 +727,7 @@ namespace Keyence.Ve.Interop
 				get
 				{
 
-					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((uint)_uthis + 20)));
+					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((byte*)_uthis + 20)));
 				}
 				set
 				{
@@ -749,7 +749,7 @@ namespace Keyence.Ve.Interop
 					{
 						throw new System.IndexOutOfRangeException();
 					}
-					Module1.strncpy_s((sbyte *)((IntPtr)((uint)_uthis + 20)), 8, (sbyte *)((void *)_result), uint.MaxValue);
+					Module1.strncpy_s((sbyte *)((IntPtr)((byte*)_uthis + 20)), 8, (sbyte *)((void *)_result), uint.MaxValue);
 					Marshal.FreeHGlobal((IntPtr)((void *)_result));
 				}
 			}
@@ -762,7 +762,7 @@ namespace Keyence.Ve.Interop
 				get
 				{
 
-					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((uint)_uthis + 28)));
+					return Marshal.PtrToStringAnsi((IntPtr)(void *)((IntPtr)((byte*)_uthis + 28)));
 				}
 				set
 				{
@@ -784,7 +784,7 @@ namespace Keyence.Ve.Interop
 					{
 						throw new System.IndexOutOfRangeException();
 					}
-					Module1.strncpy_s((sbyte *)((IntPtr)((uint)_uthis + 28)), 8, (sbyte *)((void *)_result), uint.MaxValue);
+					Module1.strncpy_s((sbyte *)((IntPtr)((byte*)_uthis + 28)), 8, (sbyte *)((void *)_result), uint.MaxValue);
 					Marshal.FreeHGlobal((IntPtr)((void *)_result));
 				}
 			}

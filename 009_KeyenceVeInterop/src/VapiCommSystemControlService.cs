@@ -486,7 +486,7 @@ namespace Keyence.Ve.Interop
 				}
 				finally
 				{
-					base.Dispose(bDisposing: true);
+					base.Dispose(true);
 				}
 				return;
 			}
@@ -496,7 +496,7 @@ namespace Keyence.Ve.Interop
 			}
 			finally
 			{
-				base.Dispose(bDisposing: false);
+				base.Dispose(false);
 			}
 		}
 	}

@@ -7,7 +7,7 @@ namespace Keyence.Ve.Interop
     /// <summary>
     /// Wraps a native record with two 4-byte fields: totalDiskSpace at offset 0, diskSpace at 4.
     /// </summary>
-    public class VapiRemoteDriveSpaceInfo : IDisposable
+    public partial class VapiRemoteDriveSpaceInfo : IDisposable
     {
         private unsafe AppRemoteDriveSpaceInfo* _uthis;
         private bool _bUnmageCreated;

@@ -10,12 +10,12 @@ namespace Keyence.Ve.Interop {
 		private bool _bUnmageCreated;
 		unsafe internal AppResultLogHeader* getPtr() { return _uthis; }
 		/// <summary>
-		/// Allocates 80 bytes for the native header and runs its constructor in place; this wrapper
-		/// owns and frees the block. The size must match the native layout.
+		/// Allocates the native header (80 bytes with a 32-bit pointer, 88 with a 64-bit one) and
+		/// runs its constructor in place; this wrapper owns and frees the block.
 		/// </summary>
 		unsafe public VapiResultLogHeader()
 		{
-			_uthis = (AppResultLogHeader*)Marshal.AllocHGlobal(80);
+			_uthis = (AppResultLogHeader*)Marshal.AllocHGlobal(sizeof(AppResultLogHeader));
 			if (_uthis != null)
 			{ _uthis = _uthis->AppResultLogHeader_AppResultLogHeader(); }
 			_bUnmageCreated = true;

@@ -8,7 +8,7 @@ namespace Keyence.Ve.Interop
 	/// Has no public constructor. It only wraps native lists and frees them only when marked as
 	/// owned.
 	/// </summary>
-	public class VapiStoreConditionNameList : IDisposable
+	public partial class VapiStoreConditionNameList : IDisposable
 	{
 		private unsafe AppStoreConditionNameList* _uthis;
 		private bool _bUnmageCreated;

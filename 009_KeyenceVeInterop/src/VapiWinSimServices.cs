@@ -6,7 +6,7 @@ namespace Keyence.Ve.Interop
 
     public partial class VapiWinSimServices : IDisposable
     {
-        private unsafe global::Vapi.AppWinSimServices* _uthis;
+        private unsafe global::AppWinSimServices* _uthis;
         private bool _bUnmageCreated;
         private static VapiWinSimServices _it;
         public const int MAX_FOLDER_PATH_BYTES = 460;
@@ -17,7 +17,7 @@ namespace Keyence.Ve.Interop
         public static VapiSystemEventHandlerDelegate callBackEventFunc;
         public static VapiSystemErrorHandlerDelegate callBackErrorFunc;
 
-        internal unsafe global::Vapi.AppWinSimServices* getPtr()
+        internal unsafe global::AppWinSimServices* getPtr()
         {
             return this._uthis;
         }
@@ -25,7 +25,7 @@ namespace Keyence.Ve.Interop
         public unsafe VapiWinSimServices()
         {
             // The native object comes from awx, and the flag marks it as created by this wrapper.
-            this._uthis = global::Vapi.Module1.awx();
+            this._uthis = global::Module1.awx();
             this._bUnmageCreated = true;
         }
 
@@ -33,7 +33,7 @@ namespace Keyence.Ve.Interop
         /// Wraps a pointer it does not own. The flag stays false until setUnmanageCreated is
         /// called.
         /// </summary>
-        internal unsafe VapiWinSimServices(global::Vapi.AppWinSimServices* uthis)
+        internal unsafe VapiWinSimServices(global::AppWinSimServices* uthis)
         {
             this._uthis = uthis;
             this._bUnmageCreated = false;
@@ -78,7 +78,7 @@ namespace Keyence.Ve.Interop
             // call.
             IntPtr buffer = Marshal.StringToHGlobalAnsi(pStrRegKey);
             nativeKey = (sbyte*) buffer.ToPointer();
-            global::Vapi.Module1.ayn(this._uthis, nativeKey);
+            global::Module1.ayn(this._uthis, nativeKey);
             Marshal.FreeHGlobal(buffer);
         }
 
@@ -87,20 +87,20 @@ namespace Keyence.Ve.Interop
             VapiStatus status;
             // Both enums are cast by value. ApplicationId and VapiStatus.Status must keep the same
             // numbers as their engine counterparts, or results are misread.
-            status.val = (VapiStatus.Status) global::Vapi.Module1.aym(this._uthis, (global::Vapi.AppWinSimServices.ApplicationId) appId, timeoutMs);
+            status.val = (VapiStatus.Status) global::Module1.aym(this._uthis, (global::AppWinSimServices.ApplicationId) appId, timeoutMs);
             return status;
         }
 
         public unsafe VapiStatus setWorkSpaceFolder(string workSpaceFolderPath)
         {
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
+            global::JalderiaStatus num;
             sbyte* nativePath;
             // The path is converted to the system ANSI code page. Characters the code page lacks
             // do not survive the conversion. The buffer is freed only after the engine call.
             IntPtr buffer = Marshal.StringToHGlobalAnsi(workSpaceFolderPath);
             nativePath = (sbyte*) buffer.ToPointer();
-            num = global::Vapi.Module1.ayl(this._uthis, nativePath);
+            num = global::Module1.ayl(this._uthis, nativePath);
             Marshal.FreeHGlobal(buffer);
             status.val = (VapiStatus.Status) num;
             return status;
@@ -109,13 +109,13 @@ namespace Keyence.Ve.Interop
         public unsafe VapiStatus setVirtualDriveFolder(VapiMemoryCardDriveId driveId, string virtualDriveFolderPath)
         {
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
+            global::JalderiaStatus num;
             sbyte* nativePath;
             // Same ANSI conversion as setWorkSpaceFolder. driveId is passed as its plain int
             // value.
             IntPtr buffer = Marshal.StringToHGlobalAnsi(virtualDriveFolderPath);
             nativePath = (sbyte*) buffer.ToPointer();
-            num = global::Vapi.Module1.ayk(this._uthis, (int) driveId, nativePath);
+            num = global::Module1.ayk(this._uthis, (int) driveId, nativePath);
             Marshal.FreeHGlobal(buffer);
             status.val = (VapiStatus.Status) num;
             return status;
@@ -123,22 +123,22 @@ namespace Keyence.Ve.Interop
 
         public unsafe VapiStatus loadDefaultSetting(SettingDataType type, VapiSettingId pSettingId)
         {
-            global::Vapi.JalderiaStatus num;
-            global::Vapi.AppSettingId* idPtr = null;
+            global::JalderiaStatus num;
+            global::AppSettingId* idPtr = null;
             // A null pSettingId is passed to the engine as a null pointer, not rejected.
             if (pSettingId != null)
             {
                 idPtr = pSettingId.getPtr();
             }
-            num = global::Vapi.Module1.ayj(this._uthis, (int) type, idPtr);
+            num = global::Module1.ayj(this._uthis, (int) type, idPtr);
             // Zero is the success status here. Only on success, and only for environment settings,
             // is the shared converter's language set to -1. That converter also encodes and
             // decodes setting names (sk, sj), so this changes how later names are converted.
-            if (((global::Vapi.JalderiaStatus) 0) == num)
+            if (((global::JalderiaStatus) 0) == num)
             {
                 if (SettingDataType.ENVIRONMENT_SETTING == type)
                 {
-                    global::Vapi.Module1.sl(global::Vapi.Module1.si(), (global::Vapi.AppLanguageType) (-1));
+                    global::Module1.sl(global::Module1.si(), (global::AppLanguageType) (-1));
                 }
             }
             VapiStatus status;
@@ -148,21 +148,21 @@ namespace Keyence.Ve.Interop
 
         public unsafe VapiStatus loadSetting(SettingDataType type, VapiSettingId pSettingId)
         {
-            global::Vapi.JalderiaStatus num;
-            global::Vapi.AppSettingId* idPtr = null;
+            global::JalderiaStatus num;
+            global::AppSettingId* idPtr = null;
             if (pSettingId != null)
             {
                 idPtr = pSettingId.getPtr();
             }
-            num = global::Vapi.Module1.ayi(this._uthis, (int) type, idPtr);
-            if (((global::Vapi.JalderiaStatus) 0) == num)
+            num = global::Module1.ayi(this._uthis, (int) type, idPtr);
+            if (((global::JalderiaStatus) 0) == num)
             {
                 // Unlike loadDefaultSetting, loading an inspect setting also resets the
                 // converter's language.
                 if ((SettingDataType.ENVIRONMENT_SETTING == type) || 
                     (SettingDataType.INSPECT_SETTING == type))
                 {
-                    global::Vapi.Module1.sl(global::Vapi.Module1.si(), (global::Vapi.AppLanguageType) (-1));
+                    global::Module1.sl(global::Module1.si(), (global::AppLanguageType) (-1));
                 }
             }
             VapiStatus status;
@@ -175,7 +175,7 @@ namespace Keyence.Ve.Interop
             int num;
             // Any nonzero native result maps to true, and zero maps to false. The same pattern is
             // used by the other bool queries.
-            if (global::Vapi.Module1.ayh(this._uthis, (int) type) == 0)
+            if (global::Module1.ayh(this._uthis, (int) type) == 0)
             {
                 num = 0;
             }
@@ -190,7 +190,7 @@ namespace Keyence.Ve.Interop
         public unsafe bool isSettingFileReadOnly(SettingDataType type)
         {
             int num;
-            if (global::Vapi.Module1.ayg(this._uthis, (int) type) == 0)
+            if (global::Module1.ayg(this._uthis, (int) type) == 0)
             {
                 num = 0;
             }
@@ -204,8 +204,8 @@ namespace Keyence.Ve.Interop
 
         public unsafe VapiStatus storeSetting(SettingDataType type, VapiVersionInfo pVersion, VapiSettingId pSettingId)
         {
-            global::Vapi.AppSettingId* idPtr;
-            global::Vapi.AppVersionInfo* infoPtr;
+            global::AppSettingId* idPtr;
+            global::AppVersionInfo* infoPtr;
             // Either argument may be null. Each null is passed through as a null pointer.
             if (pVersion != null)
             {
@@ -224,31 +224,31 @@ namespace Keyence.Ve.Interop
                 idPtr = null;
             }
             VapiStatus status;
-            status.val = (VapiStatus.Status) global::Vapi.Module1.ayf(this._uthis, (int) type, infoPtr, idPtr);
+            status.val = (VapiStatus.Status) global::Module1.ayf(this._uthis, (int) type, infoPtr, idPtr);
             return status;
         }
 
         public unsafe VapiStatus storeSetting(SettingDataType type)
         {
             VapiStatus status;
-            status.val = (VapiStatus.Status) global::Vapi.Module1.ayf(this._uthis, (int) type);
+            status.val = (VapiStatus.Status) global::Module1.ayf(this._uthis, (int) type);
             return status;
         }
 
         public unsafe VapiStatus setInspectSettingName(string settingName, string pSettingFilePath, bool bForce)
         {
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
+            global::JalderiaStatus num;
             sbyte* nativePath;
             IntPtr pathBuffer;
             sbyte* str;
             // The name is encoded by the shared converter, so its bytes depend on that converter's
             // current language. The path uses plain ANSI.
-            IntPtr nameBuffer = global::Vapi.Module1.sk(global::Vapi.Module1.si(), settingName);
+            IntPtr nameBuffer = global::Module1.sk(global::Module1.si(), settingName);
             str = (sbyte*) nameBuffer.ToPointer();
             pathBuffer = Marshal.StringToHGlobalAnsi(pSettingFilePath);
             nativePath = (sbyte*) pathBuffer.ToPointer();
-            num = global::Vapi.Module1.aye(this._uthis, str, nativePath, bForce ? 1 : 0);
+            num = global::Module1.aye(this._uthis, str, nativePath, bForce ? 1 : 0);
             // Both buffers are released only after aye has returned, so the pointers stay valid
             // for the whole call.
             Marshal.FreeHGlobal(nameBuffer);
@@ -260,15 +260,15 @@ namespace Keyence.Ve.Interop
         public unsafe VapiStatus setInspectSettingName(string settingName, VapiSettingId pSettingId)
         {
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
-            global::Vapi.AppSettingId* idPtr;
+            global::JalderiaStatus num;
+            global::AppSettingId* idPtr;
             sbyte* str;
-            IntPtr nameBuffer = global::Vapi.Module1.sk(global::Vapi.Module1.si(), settingName);
+            IntPtr nameBuffer = global::Module1.sk(global::Module1.si(), settingName);
             str = (sbyte*) nameBuffer.ToPointer();
             // There is no null check here, so a null pSettingId throws NullReferenceException
             // before aye is reached.
             idPtr = pSettingId.getPtr();
-            num = global::Vapi.Module1.aye(this._uthis, str, idPtr);
+            num = global::Module1.aye(this._uthis, str, idPtr);
             Marshal.FreeHGlobal(nameBuffer);
             status.val = (VapiStatus.Status) num;
             return status;
@@ -278,25 +278,25 @@ namespace Keyence.Ve.Interop
         {
             // The engine's string is decoded with the shared converter, so the result depends on
             // its current language. The native buffer is not freed here.
-            sbyte* nativeName = global::Vapi.Module1.ayd(this._uthis);
+            sbyte* nativeName = global::Module1.ayd(this._uthis);
             IntPtr namePtr;
-            global::Vapi.stringConvertController* controllerPtr = global::Vapi.Module1.si();
+            global::stringConvertController* controllerPtr = global::Module1.si();
             namePtr = (IntPtr) nativeName;
-            return global::Vapi.Module1.sj(controllerPtr, namePtr);
+            return global::Module1.sj(controllerPtr, namePtr);
         }
 
         public unsafe VapiStatus getInspectSettingInfo(string inspectSettingFilePath, out InspectSettingInfo pInfo)
         {
             InspectSettingInfo info;
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
-            global::Vapi.AppWinSimServices.InspectSettingInfo* infoPtr;
+            global::JalderiaStatus num;
+            global::AppWinSimServices.InspectSettingInfo* infoPtr;
             sbyte* nativePath;
             // This path is encoded through the converter from sp, whose language
             // setConvertLanguage sets. getGlobalVariableInfo, getPlugInBinaryInfo and the path
             // overload of getResourceMeterInfo use plain ANSI instead, so the same path can
             // produce different bytes depending on the method.
-            IntPtr ptr = global::Vapi.Module1.sr(global::Vapi.Module1.sp(), inspectSettingFilePath);
+            IntPtr ptr = global::Module1.sr(global::Module1.sp(), inspectSettingFilePath);
             nativePath = (sbyte*) ptr.ToPointer();
             info = new InspectSettingInfo();
             // pInfo is assigned before the engine call, so the caller receives the object even
@@ -304,7 +304,7 @@ namespace Keyence.Ve.Interop
             // releases, so the caller has to dispose it on both outcomes.
             pInfo = info;
             infoPtr = info.getPtr();
-            num = global::Vapi.Module1.ayc(this._uthis, nativePath, infoPtr);
+            num = global::Module1.ayc(this._uthis, nativePath, infoPtr);
             Marshal.FreeHGlobal(ptr);
             status.val = (VapiStatus.Status) num;
             return status;
@@ -314,17 +314,17 @@ namespace Keyence.Ve.Interop
         {
             GlobalEnvSettingInfo info;
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
-            global::Vapi.AppWinSimServices.GlobalEnvSettingInfo* infoPtr;
+            global::JalderiaStatus num;
+            global::AppWinSimServices.GlobalEnvSettingInfo* infoPtr;
             sbyte* nativePath;
-            IntPtr ptr = global::Vapi.Module1.sr(global::Vapi.Module1.sp(), globalEnvSettingFilePath);
+            IntPtr ptr = global::Module1.sr(global::Module1.sp(), globalEnvSettingFilePath);
             nativePath = (sbyte*) ptr.ToPointer();
             info = new GlobalEnvSettingInfo();
             // The out value is set before ayb runs, so it exists even when the status reports a
             // failure.
             pInfo = info;
             infoPtr = info.getPtr();
-            num = global::Vapi.Module1.ayb(this._uthis, nativePath, infoPtr);
+            num = global::Module1.ayb(this._uthis, nativePath, infoPtr);
             Marshal.FreeHGlobal(ptr);
             status.val = (VapiStatus.Status) num;
             return status;
@@ -334,8 +334,8 @@ namespace Keyence.Ve.Interop
         {
             GlobalVariableInfo info;
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
-            global::Vapi.AppWinSimServices.GlobalVariableInfo* infoPtr;
+            global::JalderiaStatus num;
+            global::AppWinSimServices.GlobalVariableInfo* infoPtr;
             sbyte* nativePath;
             IntPtr ptr = Marshal.StringToHGlobalAnsi(globalVariableFilePath);
             nativePath = (sbyte*) ptr.ToPointer();
@@ -344,7 +344,7 @@ namespace Keyence.Ve.Interop
             // converter.
             pInfo = info;
             infoPtr = info.getPtr();
-            num = global::Vapi.Module1.aya(this._uthis, nativePath, infoPtr);
+            num = global::Module1.aya(this._uthis, nativePath, infoPtr);
             Marshal.FreeHGlobal(ptr);
             status.val = (VapiStatus.Status) num;
             return status;
@@ -354,16 +354,16 @@ namespace Keyence.Ve.Interop
         {
             DictionaryInfo info;
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
-            global::Vapi.AppWinSimServices.DictionaryInfo* infoPtr;
+            global::JalderiaStatus num;
+            global::AppWinSimServices.DictionaryInfo* infoPtr;
             sbyte* nativePath;
-            IntPtr ptr = global::Vapi.Module1.sr(global::Vapi.Module1.sp(), dictionaryFilePath);
+            IntPtr ptr = global::Module1.sr(global::Module1.sp(), dictionaryFilePath);
             nativePath = (sbyte*) ptr.ToPointer();
             info = new DictionaryInfo();
             // The out value is set before axz runs, so it is returned on failure as well.
             pInfo = info;
             infoPtr = info.getPtr();
-            num = global::Vapi.Module1.axz(this._uthis, nativePath, infoPtr);
+            num = global::Module1.axz(this._uthis, nativePath, infoPtr);
             Marshal.FreeHGlobal(ptr);
             status.val = (VapiStatus.Status) num;
             return status;
@@ -373,8 +373,8 @@ namespace Keyence.Ve.Interop
         {
             PlugInBinaryInfo info;
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
-            global::Vapi.AppWinSimServices.PlugInBinaryInfo* infoPtr;
+            global::JalderiaStatus num;
+            global::AppWinSimServices.PlugInBinaryInfo* infoPtr;
             sbyte* nativePath;
             IntPtr ptr = Marshal.StringToHGlobalAnsi(plugInBinaryFilePath);
             nativePath = (sbyte*) ptr.ToPointer();
@@ -382,7 +382,7 @@ namespace Keyence.Ve.Interop
             // The out value is set before axy runs. The path here is plain ANSI.
             pInfo = info;
             infoPtr = info.getPtr();
-            num = global::Vapi.Module1.axy(this._uthis, nativePath, infoPtr);
+            num = global::Module1.axy(this._uthis, nativePath, infoPtr);
             Marshal.FreeHGlobal(ptr);
             status.val = (VapiStatus.Status) num;
             return status;
@@ -391,13 +391,13 @@ namespace Keyence.Ve.Interop
         public unsafe VapiStatus setLanguageType(VapiLanguageType languageType)
         {
             VapiStatus status;
-            status.val = (VapiStatus.Status) global::Vapi.Module1.axx(this._uthis, (int) languageType);
+            status.val = (VapiStatus.Status) global::Module1.axx(this._uthis, (int) languageType);
             return status;
         }
 
         public unsafe VapiLanguageType getLanguageType()
         {
-            return (VapiLanguageType) global::Vapi.Module1.axw(this._uthis);
+            return (VapiLanguageType) global::Module1.axw(this._uthis);
         }
 
         public unsafe VapiStatus setConvertLanguage(VapiLanguageType languageType)
@@ -405,8 +405,8 @@ namespace Keyence.Ve.Interop
             VapiStatus status;
             // The returned status comes from axs only. so() is called whatever axs returns, which
             // keeps the sp path converter on the requested language.
-            global::Vapi.JalderiaStatus num = global::Vapi.Module1.axs(this._uthis, (int) languageType);
-            global::Vapi.Module1.so(global::Vapi.Module1.sp(), (int) languageType);
+            global::JalderiaStatus num = global::Module1.axs(this._uthis, (int) languageType);
+            global::Module1.so(global::Module1.sp(), (int) languageType);
             status.val = (VapiStatus.Status) num;
             return status;
         }
@@ -422,7 +422,7 @@ namespace Keyence.Ve.Interop
             IntPtr majorPtr;
             IntPtr minorPtr;
             IntPtr hiddenPtr;
-            global::Vapi.JalderiaStatus num;
+            global::JalderiaStatus num;
             IntPtr hiddenBuffer;
             IntPtr minorBuffer;
             IntPtr majorBuffer;
@@ -442,7 +442,7 @@ namespace Keyence.Ve.Interop
             hiddenBuffer = Marshal.AllocHGlobal(8);
             hidden = (sbyte*) hiddenBuffer.ToPointer();
             hidden[0] = 0;
-            num = global::Vapi.Module1.axr(this._uthis, hardware, major, minor, hidden);
+            num = global::Module1.axr(this._uthis, hardware, major, minor, hidden);
             // The strings are read even when the status is a failure. Each buffer is freed right
             // after its read.
             hardwarePtr = (IntPtr) hardware;
@@ -467,15 +467,15 @@ namespace Keyence.Ve.Interop
             // The out value exists before axq runs, so it is returned whatever the status.
             pVersion = info;
             VapiStatus status;
-            global::Vapi.AppVersionInfo* infoPtr = info.getPtr();
-            status.val = (VapiStatus.Status) global::Vapi.Module1.axq(this._uthis, (int) dataType, dataIndex, infoPtr);
+            global::AppVersionInfo* infoPtr = info.getPtr();
+            status.val = (VapiStatus.Status) global::Module1.axq(this._uthis, (int) dataType, dataIndex, infoPtr);
             return status;
         }
 
         public unsafe VapiStatus copyDictionary(int dictionaryId, VapiSettingId pSettingId, VapiVersionInfo pVersionInfo)
         {
-            global::Vapi.AppVersionInfo* infoPtr;
-            global::Vapi.AppSettingId* idPtr;
+            global::AppVersionInfo* infoPtr;
+            global::AppSettingId* idPtr;
             // Null ids or version objects are passed through as null pointers.
             if (pSettingId != null)
             {
@@ -494,7 +494,7 @@ namespace Keyence.Ve.Interop
                 infoPtr = null;
             }
             VapiStatus status;
-            status.val = (VapiStatus.Status) global::Vapi.Module1.axp(this._uthis, dictionaryId, idPtr, infoPtr);
+            status.val = (VapiStatus.Status) global::Module1.axp(this._uthis, dictionaryId, idPtr, infoPtr);
             return status;
         }
 
@@ -502,16 +502,16 @@ namespace Keyence.Ve.Interop
         {
             VapiVersionInfo info;
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
-            global::Vapi.AppVersionInfo* infoPtr;
+            global::JalderiaStatus num;
+            global::AppVersionInfo* infoPtr;
             sbyte* nativePath;
-            IntPtr ptr = global::Vapi.Module1.sr(global::Vapi.Module1.sp(), filePath);
+            IntPtr ptr = global::Module1.sr(global::Module1.sp(), filePath);
             nativePath = (sbyte*) ptr.ToPointer();
             info = new VapiVersionInfo();
             // The out value is set before axn runs. The path goes through the sp converter.
             pVersion = info;
             infoPtr = info.getPtr();
-            num = global::Vapi.Module1.axn(this._uthis, nativePath, (global::Vapi.AppSettingDataType) dataType, infoPtr);
+            num = global::Module1.axn(this._uthis, nativePath, (global::AppSettingDataType) dataType, infoPtr);
             Marshal.FreeHGlobal(ptr);
             status.val = (VapiStatus.Status) num;
             return status;
@@ -520,7 +520,7 @@ namespace Keyence.Ve.Interop
         public unsafe bool inspectSettingSupportsLanguage(int langId, int inspectVersion)
         {
             int num;
-            if (global::Vapi.Module1.axm(this._uthis, langId, inspectVersion) == 0)
+            if (global::Module1.axm(this._uthis, langId, inspectVersion) == 0)
             {
                 num = 0;
             }
@@ -538,8 +538,8 @@ namespace Keyence.Ve.Interop
         {
             VapiResourceMeterInfo info;
             VapiStatus status;
-            global::Vapi.JalderiaStatus num;
-            global::Vapi.AppResourceMeterInfo* infoPtr;
+            global::JalderiaStatus num;
+            global::AppResourceMeterInfo* infoPtr;
             sbyte* nativePath;
             IntPtr ptr = Marshal.StringToHGlobalAnsi(inspectSettingFilePath);
             nativePath = (sbyte*) ptr.ToPointer();
@@ -547,7 +547,7 @@ namespace Keyence.Ve.Interop
             // The out value is set before axl runs. The path here is plain ANSI.
             pResourceMeterInfo = info;
             infoPtr = info.getPtr();
-            num = global::Vapi.Module1.axl(this._uthis, nativePath, infoPtr);
+            num = global::Module1.axl(this._uthis, nativePath, infoPtr);
             Marshal.FreeHGlobal(ptr);
             status.val = (VapiStatus.Status) num;
             return status;
@@ -556,7 +556,7 @@ namespace Keyence.Ve.Interop
         public unsafe VapiStatus getResourceMeterInfo(VapiSettingId pSettingId, out VapiResourceMeterInfo pResourceMeterInfo)
         {
             VapiResourceMeterInfo info;
-            global::Vapi.AppSettingId* idPtr = null;
+            global::AppSettingId* idPtr = null;
             // A null pSettingId reaches axl as a null pointer.
             if (pSettingId != null)
             {
@@ -565,15 +565,15 @@ namespace Keyence.Ve.Interop
             info = new VapiResourceMeterInfo();
             pResourceMeterInfo = info;
             VapiStatus status;
-            global::Vapi.AppResourceMeterInfo* infoPtr = info.getPtr();
-            status.val = (VapiStatus.Status) global::Vapi.Module1.axl(this._uthis, idPtr, infoPtr);
+            global::AppResourceMeterInfo* infoPtr = info.getPtr();
+            status.val = (VapiStatus.Status) global::Module1.axl(this._uthis, idPtr, infoPtr);
             return status;
         }
 
         public unsafe bool isAcceptableCamera(int cameraType)
         {
             int num;
-            if (global::Vapi.Module1.axk(this._uthis, cameraType) == 0)
+            if (global::Module1.axk(this._uthis, cameraType) == 0)
             {
                 num = 0;
             }
@@ -628,18 +628,18 @@ namespace Keyence.Ve.Interop
         {
             // VapiStatus.Status is cast by value to the engine's status type, so the two
             // enumerations must share their numbering.
-            global::Vapi.Module1.axh(this._uthis, (global::Vapi.JalderiaStatus) status.val);
+            global::Module1.axh(this._uthis, (global::JalderiaStatus) status.val);
         }
 
         public unsafe void notifyFileSelectDialogFinished(VapiStatus status)
         {
-            global::Vapi.Module1.axg(this._uthis, (global::Vapi.JalderiaStatus) status.val);
+            global::Module1.axg(this._uthis, (global::JalderiaStatus) status.val);
         }
 
         public unsafe VapiStatus setDisplayWindowHandle(IntPtr hWnd)
         {
             // Always reports SUCCESS. axf's outcome is not checked.
-            global::Vapi.Module1.axf(this._uthis, (global::Vapi.HWND__*) hWnd.ToPointer());
+            global::Module1.axf(this._uthis, (global::HWND__*) hWnd.ToPointer());
             VapiStatus status;
             status.val = VapiStatus.Status.SUCCESS;
             return status;
@@ -649,7 +649,7 @@ namespace Keyence.Ve.Interop
         {
             // message is reinterpreted as uint, wParam and lParam pass through as raw pointers,
             // and bDrawCursor becomes 1 or 0. Always reports SUCCESS.
-            global::Vapi.Module1.axe(this._uthis, (global::Vapi.HWND__*) hWnd.ToPointer(), (uint) message, wParam.ToPointer(), lParam.ToPointer(), bDrawCursor ? 1 : 0);
+            global::Module1.axe(this._uthis, (global::HWND__*) hWnd.ToPointer(), (uint) message, wParam.ToPointer(), lParam.ToPointer(), bDrawCursor ? 1 : 0);
             VapiStatus status;
             status.val = VapiStatus.Status.SUCCESS;
             return status;
@@ -659,14 +659,14 @@ namespace Keyence.Ve.Interop
         {
             VapiStatus status;
             // bPressed is sent as 1 or 0. The status comes straight from axd.
-            status.val = (VapiStatus.Status) global::Vapi.Module1.axd(this._uthis, keycode, subKeycode, bPressed ? 1 : 0);
+            status.val = (VapiStatus.Status) global::Module1.axd(this._uthis, keycode, subKeycode, bPressed ? 1 : 0);
             return status;
         }
 
         public unsafe bool isSystemControlBusy()
         {
             int num;
-            if (global::Vapi.Module1.axc(this._uthis) == 0)
+            if (global::Module1.axc(this._uthis) == 0)
             {
                 num = 0;
             }
@@ -801,10 +801,10 @@ namespace Keyence.Ve.Interop
 
         public partial class DictionaryInfo : IDisposable
         {
-            private unsafe global::Vapi.AppWinSimServices.DictionaryInfo* _uthis;
+            private unsafe global::AppWinSimServices.DictionaryInfo* _uthis;
             private bool _bUnmageCreated;
 
-            internal unsafe global::Vapi.AppWinSimServices.DictionaryInfo* getPtr()
+            internal unsafe global::AppWinSimServices.DictionaryInfo* getPtr()
             {
                 return this._uthis;
             }
@@ -812,7 +812,7 @@ namespace Keyence.Ve.Interop
             /// <summary>
             /// Wraps memory it does not own until setUnmanageCreated is called.
             /// </summary>
-            internal unsafe DictionaryInfo(global::Vapi.AppWinSimServices.DictionaryInfo* uthis)
+            internal unsafe DictionaryInfo(global::AppWinSimServices.DictionaryInfo* uthis)
             {
                 this._uthis = uthis;
                 this._bUnmageCreated = false;
@@ -832,7 +832,7 @@ namespace Keyence.Ve.Interop
                 {
                     // Only objects marked by setUnmanageCreated are deleted. Wrappers around
                     // engine-owned memory just drop the pointer.
-                    global::Vapi.Module1.delete((void*) this._uthis);
+                    global::Module1.delete((void*) this._uthis);
                     this._uthis = null;
                 }
                 else
@@ -890,7 +890,7 @@ namespace Keyence.Ve.Interop
                     {
                         // The length check above keeps the source shorter than the 8-byte
                         // destination, so the copy fits together with its terminator.
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 4, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 4, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -925,7 +925,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 12, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 12, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -960,7 +960,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 20, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 20, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -995,7 +995,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 0x1c, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 0x1c, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1023,15 +1023,15 @@ namespace Keyence.Ve.Interop
 
         public partial class GlobalEnvSettingInfo : IDisposable
         {
-            private unsafe global::Vapi.AppWinSimServices.GlobalEnvSettingInfo* _uthis;
+            private unsafe global::AppWinSimServices.GlobalEnvSettingInfo* _uthis;
             private bool _bUnmageCreated;
 
-            internal unsafe global::Vapi.AppWinSimServices.GlobalEnvSettingInfo* getPtr()
+            internal unsafe global::AppWinSimServices.GlobalEnvSettingInfo* getPtr()
             {
                 return this._uthis;
             }
 
-            internal unsafe GlobalEnvSettingInfo(global::Vapi.AppWinSimServices.GlobalEnvSettingInfo* uthis)
+            internal unsafe GlobalEnvSettingInfo(global::AppWinSimServices.GlobalEnvSettingInfo* uthis)
             {
                 this._uthis = uthis;
                 this._bUnmageCreated = false;
@@ -1046,7 +1046,7 @@ namespace Keyence.Ve.Interop
             {
                 if (this._bUnmageCreated)
                 {
-                    global::Vapi.Module1.delete((void*) this._uthis);
+                    global::Module1.delete((void*) this._uthis);
                     this._uthis = null;
                 }
                 else
@@ -1088,7 +1088,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis), 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis), 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1123,7 +1123,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 8, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 8, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1158,7 +1158,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 0x10, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 0x10, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1193,7 +1193,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 0x18, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 0x18, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1221,15 +1221,15 @@ namespace Keyence.Ve.Interop
 
         public partial class GlobalVariableInfo : IDisposable
         {
-            private unsafe global::Vapi.AppWinSimServices.GlobalVariableInfo* _uthis;
+            private unsafe global::AppWinSimServices.GlobalVariableInfo* _uthis;
             private bool _bUnmageCreated;
 
-            internal unsafe global::Vapi.AppWinSimServices.GlobalVariableInfo* getPtr()
+            internal unsafe global::AppWinSimServices.GlobalVariableInfo* getPtr()
             {
                 return this._uthis;
             }
 
-            internal unsafe GlobalVariableInfo(global::Vapi.AppWinSimServices.GlobalVariableInfo* uthis)
+            internal unsafe GlobalVariableInfo(global::AppWinSimServices.GlobalVariableInfo* uthis)
             {
                 this._uthis = uthis;
                 this._bUnmageCreated = false;
@@ -1244,7 +1244,7 @@ namespace Keyence.Ve.Interop
             {
                 if (this._bUnmageCreated)
                 {
-                    global::Vapi.Module1.delete((void*) this._uthis);
+                    global::Module1.delete((void*) this._uthis);
                     this._uthis = null;
                 }
                 else
@@ -1298,7 +1298,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 4, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 4, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1333,7 +1333,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 12, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 12, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1368,7 +1368,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 20, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 20, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1403,7 +1403,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 0x1c, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 0x1c, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1431,10 +1431,10 @@ namespace Keyence.Ve.Interop
 
         public class InspectSettingInfo : IDisposable
         {
-            private unsafe global::Vapi.AppWinSimServices.InspectSettingInfo* _uthis;
+            private unsafe global::AppWinSimServices.InspectSettingInfo* _uthis;
             private bool _bUnmageCreated;
 
-            internal unsafe global::Vapi.AppWinSimServices.InspectSettingInfo* getPtr()
+            internal unsafe global::AppWinSimServices.InspectSettingInfo* getPtr()
             {
                 return this._uthis;
             }
@@ -1447,9 +1447,9 @@ namespace Keyence.Ve.Interop
                 // sixteen ints at 232–295, languageType at 296, and multiLangSettingName at
                 // 300–360. All of these lie inside the 372 bytes, so moving any offset means
                 // rechecking the others against this size.
-                global::Vapi.AppWinSimServices.InspectSettingInfo* obj = (global::Vapi.AppWinSimServices.InspectSettingInfo*) global::Vapi.Module1.@new(0x174);
+                global::AppWinSimServices.InspectSettingInfo* obj = (global::AppWinSimServices.InspectSettingInfo*) global::Module1.@new(0x174);
                 bool constructed = false;
-                global::Vapi.AppWinSimServices.InspectSettingInfo* infoPtr;
+                global::AppWinSimServices.InspectSettingInfo* infoPtr;
                 // The flag is set only after aww returns. If aww throws, the finally block deletes
                 // the raw block from @new, so a failed construction keeps nothing. On success the
                 // block is kept and owned by this wrapper.
@@ -1457,7 +1457,7 @@ namespace Keyence.Ve.Interop
                 {
                     if (obj != null)
                     {
-                        infoPtr = global::Vapi.Module1.aww(obj);
+                        infoPtr = global::Module1.aww(obj);
                     }
                     else
                     {
@@ -1471,7 +1471,7 @@ namespace Keyence.Ve.Interop
                 {
                     if (!constructed)
                     {
-                        global::Vapi.Module1.delete((void*) obj);
+                        global::Module1.delete((void*) obj);
                     }
                 }
                 this._uthis = infoPtr;
@@ -1480,7 +1480,7 @@ namespace Keyence.Ve.Interop
                 this._bUnmageCreated = true;
             }
 
-            internal unsafe InspectSettingInfo(global::Vapi.AppWinSimServices.InspectSettingInfo* uthis)
+            internal unsafe InspectSettingInfo(global::AppWinSimServices.InspectSettingInfo* uthis)
             {
                 this._uthis = uthis;
                 this._bUnmageCreated = false;
@@ -1497,7 +1497,7 @@ namespace Keyence.Ve.Interop
                 // ones are only dropped.
                 if (this._bUnmageCreated)
                 {
-                    global::Vapi.Module1.delete((void*) this._uthis);
+                    global::Module1.delete((void*) this._uthis);
                     this._uthis = null;
                 }
                 else
@@ -1510,22 +1510,22 @@ namespace Keyence.Ve.Interop
             {
                 get
                 {
-                    global::Vapi.stringConvertController* controllerPtr = global::Vapi.Module1.si();
+                    global::stringConvertController* controllerPtr = global::Module1.si();
                     IntPtr namePtr;
                     // The name starts at offset 0 and is decoded in the converter's current
                     // language.
                     namePtr = (IntPtr) ((void*) this._uthis);
-                    return global::Vapi.Module1.sj(controllerPtr, namePtr);
+                    return global::Module1.sj(controllerPtr, namePtr);
                 }
                 set
                 {
                     sbyte* str;
-                    global::Vapi.stringConvertController* controllerPtr;
+                    global::stringConvertController* controllerPtr;
                     int length;
                     sbyte* end;
                     IntPtr buffer;
-                    controllerPtr = global::Vapi.Module1.si();
-                    buffer = global::Vapi.Module1.sk(controllerPtr, value);
+                    controllerPtr = global::Module1.si();
+                    buffer = global::Module1.sk(controllerPtr, value);
                     str = (sbyte*) buffer.ToPointer();
                     end = str;
                     if (str[0] != 0)
@@ -1545,20 +1545,20 @@ namespace Keyence.Ve.Interop
                     {
                         // Languages 3 and 4 let an overlong name through to strncpy_s instead of
                         // throwing.
-                        if ((3 != global::Vapi.Module1.sm(controllerPtr)) && 
-                            (4 != global::Vapi.Module1.sm(controllerPtr)))
+                        if ((3 != global::Module1.sm(controllerPtr)) && 
+                            (4 != global::Module1.sm(controllerPtr)))
                         {
                             throw new IndexOutOfRangeException();
                         }
                         else
                         {
-                            global::Vapi.Module1.strncpy_s((sbyte*) this._uthis, 0x3d, str, uint.MaxValue);
+                            global::Module1.strncpy_s((sbyte*) this._uthis, 0x3d, str, uint.MaxValue);
                             Marshal.FreeHGlobal((IntPtr) ((void*) str));
                         }
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s((sbyte*) this._uthis, 0x3d, str, uint.MaxValue);
+                        global::Module1.strncpy_s((sbyte*) this._uthis, 0x3d, str, uint.MaxValue);
                         Marshal.FreeHGlobal(buffer);
                     }
                 }
@@ -1609,7 +1609,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 0x44, 0x81, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 0x44, 0x81, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1646,7 +1646,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 200, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 200, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1681,7 +1681,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 0xd0, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 0xd0, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1716,7 +1716,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 0xd8, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 0xd8, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1751,7 +1751,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 0xe0, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 0xe0, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -1785,33 +1785,33 @@ namespace Keyence.Ve.Interop
             {
                 get
                 {
-                    global::Vapi.stringConvertController* controllerPtr = global::Vapi.Module1.si();
+                    global::stringConvertController* controllerPtr = global::Module1.si();
                     IntPtr namePtr;
                     // The converter from si is shared with every other name conversion in this
                     // wrapper (sk and sj calls), so its current language is saved here and put
                     // back after decoding.
-                    global::Vapi.AppLanguageType type = (global::Vapi.AppLanguageType) global::Vapi.Module1.sm(controllerPtr);
+                    global::AppLanguageType type = (global::AppLanguageType) global::Module1.sm(controllerPtr);
                     // Decodes the bytes at offset 300 in the language stored in this same setting
                     // at offset 296, not in the converter's current language. A name written in
                     // another language then still reads back with its own encoding.
-                    global::Vapi.Module1.sl(controllerPtr, (global::Vapi.AppLanguageType) (*((int*) (((sbyte*) this._uthis) + 0x128))));
+                    global::Module1.sl(controllerPtr, (global::AppLanguageType) (*((int*) (((sbyte*) this._uthis) + 0x128))));
                     namePtr = (IntPtr) (((sbyte*) this._uthis) + 300);
-                    string str = global::Vapi.Module1.sj(controllerPtr, namePtr);
-                    global::Vapi.Module1.sl(controllerPtr, type);
+                    string str = global::Module1.sj(controllerPtr, namePtr);
+                    global::Module1.sl(controllerPtr, type);
                     return str;
                 }
                 set
                 {
                     sbyte* str;
-                    global::Vapi.stringConvertController* controllerPtr = global::Vapi.Module1.si();
-                    global::Vapi.AppLanguageType type = (global::Vapi.AppLanguageType) global::Vapi.Module1.sm(controllerPtr);
+                    global::stringConvertController* controllerPtr = global::Module1.si();
+                    global::AppLanguageType type = (global::AppLanguageType) global::Module1.sm(controllerPtr);
                     int length;
                     IntPtr ptr;
                     // Encodes the new value in the setting's own language at offset 296, so it
                     // round-trips through the getter above.
                     int settingLanguage = (*((int*) (((sbyte*) this._uthis) + 0x128)));
-                    global::Vapi.Module1.sl(controllerPtr, (global::Vapi.AppLanguageType) settingLanguage);
-                    ptr = global::Vapi.Module1.sk(controllerPtr, value);
+                    global::Module1.sl(controllerPtr, (global::AppLanguageType) settingLanguage);
+                    ptr = global::Module1.sk(controllerPtr, value);
                     str = (sbyte*) ptr.ToPointer();
                     sbyte* end = str;
                     if (str[0] != 0)
@@ -1830,25 +1830,25 @@ namespace Keyence.Ve.Interop
                     {
                         // When the converter's language is 3 or 4, an overlong value is not
                         // rejected and goes to strncpy_s with the 61-byte destination size.
-                        if ((3 != global::Vapi.Module1.sm(controllerPtr)) && 
-                            (4 != global::Vapi.Module1.sm(controllerPtr)))
+                        if ((3 != global::Module1.sm(controllerPtr)) && 
+                            (4 != global::Module1.sm(controllerPtr)))
                         {
                             throw new IndexOutOfRangeException();
                         }
                         else
                         {
-                            global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 300, 0x3d, str, uint.MaxValue);
+                            global::Module1.strncpy_s(((sbyte*) this._uthis) + 300, 0x3d, str, uint.MaxValue);
                             Marshal.FreeHGlobal((IntPtr) ((void*) str));
                             // Puts back the converter language saved at the start, so later name
                             // conversions elsewhere see the language they expect.
-                            global::Vapi.Module1.sl(controllerPtr, type);
+                            global::Module1.sl(controllerPtr, type);
                         }
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 300, 0x3d, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 300, 0x3d, str, uint.MaxValue);
                         Marshal.FreeHGlobal(ptr);
-                        global::Vapi.Module1.sl(controllerPtr, type);
+                        global::Module1.sl(controllerPtr, type);
                     }
                 }
             }
@@ -1856,7 +1856,7 @@ namespace Keyence.Ve.Interop
             public unsafe bool isConnector()
             {
                 int num;
-                if (global::Vapi.Module1.axb(this._uthis) == 0)
+                if (global::Module1.axb(this._uthis) == 0)
                 {
                     num = 0;
                 }
@@ -1871,7 +1871,7 @@ namespace Keyence.Ve.Interop
             public unsafe bool isXRCamera()
             {
                 int num;
-                if (global::Vapi.Module1.axa(this._uthis) == 0)
+                if (global::Module1.axa(this._uthis) == 0)
                 {
                     num = 0;
                 }
@@ -1886,7 +1886,7 @@ namespace Keyence.Ve.Interop
             public unsafe bool isLJVCamera()
             {
                 int num;
-                if (global::Vapi.Module1.awz(this._uthis) == 0)
+                if (global::Module1.awz(this._uthis) == 0)
                 {
                     num = 0;
                 }
@@ -1901,7 +1901,7 @@ namespace Keyence.Ve.Interop
             public unsafe bool is21MCamera()
             {
                 int num;
-                if (global::Vapi.Module1.awy(this._uthis) == 0)
+                if (global::Module1.awy(this._uthis) == 0)
                 {
                     num = 0;
                 }
@@ -1919,9 +1919,9 @@ namespace Keyence.Ve.Interop
                 // True when any of the three camera tests returns nonzero. This is the same result
                 // as isXRCamera() || isLJVCamera() || is21MCamera(). The && chain stops calling
                 // the engine at the first nonzero result.
-                if (((global::Vapi.Module1.axa(this._uthis) == 0) && 
-                     (global::Vapi.Module1.awz(this._uthis) == 0)) && 
-                     (global::Vapi.Module1.awy(this._uthis) == 0))
+                if (((global::Module1.axa(this._uthis) == 0) && 
+                     (global::Module1.awz(this._uthis) == 0)) && 
+                     (global::Module1.awy(this._uthis) == 0))
                 {
                     num = 0;
                 }
@@ -1954,15 +1954,15 @@ namespace Keyence.Ve.Interop
 
         public partial class PlugInBinaryInfo : IDisposable
         {
-            private unsafe global::Vapi.AppWinSimServices.PlugInBinaryInfo* _uthis;
+            private unsafe global::AppWinSimServices.PlugInBinaryInfo* _uthis;
             private bool _bUnmageCreated;
 
-            internal unsafe global::Vapi.AppWinSimServices.PlugInBinaryInfo* getPtr()
+            internal unsafe global::AppWinSimServices.PlugInBinaryInfo* getPtr()
             {
                 return this._uthis;
             }
 
-            internal unsafe PlugInBinaryInfo(global::Vapi.AppWinSimServices.PlugInBinaryInfo* uthis)
+            internal unsafe PlugInBinaryInfo(global::AppWinSimServices.PlugInBinaryInfo* uthis)
             {
                 this._uthis = uthis;
                 this._bUnmageCreated = false;
@@ -1977,7 +1977,7 @@ namespace Keyence.Ve.Interop
             {
                 if (this._bUnmageCreated)
                 {
-                    global::Vapi.Module1.delete((void*) this._uthis);
+                    global::Module1.delete((void*) this._uthis);
                     this._uthis = null;
                 }
                 else
@@ -2018,7 +2018,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis), 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis), 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -2053,7 +2053,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 8, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 8, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -2088,7 +2088,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 0x10, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 0x10, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }
@@ -2123,7 +2123,7 @@ namespace Keyence.Ve.Interop
                     }
                     else
                     {
-                        global::Vapi.Module1.strncpy_s(((sbyte*) this._uthis) + 0x18, 8, str, uint.MaxValue);
+                        global::Module1.strncpy_s(((sbyte*) this._uthis) + 0x18, 8, str, uint.MaxValue);
                         Marshal.FreeHGlobal((IntPtr) ((void*) str));
                     }
                 }

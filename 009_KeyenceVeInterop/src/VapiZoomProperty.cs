@@ -9,7 +9,7 @@ namespace Keyence.Ve.Interop{
     /// internal one only views memory owned elsewhere. _bUnmageCreated records which case applies,
     /// so Dispose frees only what this object owns.
     /// </summary>
-    public class VapiZoomProperty : IDisposable
+    public partial class VapiZoomProperty : IDisposable
     {
         private unsafe AppZoomProperty* _uthis;
         private bool _bUnmageCreated;
