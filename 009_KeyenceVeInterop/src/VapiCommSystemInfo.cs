@@ -6,10 +6,9 @@ namespace Keyence.Ve.Interop
 {
 	/// <summary>
 	/// Overlays a fixed native layout: an int id at 0, a 257-byte name at 4, an int device type at
-	/// 264, a 129-byte address at 268 and a 129-byte port at 397. Only the internal constructor
-	/// creates instances.
+	/// 264, a 129-byte address at 268 and a 129-byte port at 397.
 	/// </summary>
-	public class VapiCommSystemInfo : IDisposable
+	public partial class VapiCommSystemInfo : IDisposable
 	{
 		public enum ProtocolVersion
 		{

@@ -1,8 +1,11 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using libded;
+
+[assembly: InternalsVisibleTo("Tests")]
 
 namespace Keyence.Ve.Interop
 {
@@ -11,6 +14,18 @@ namespace Keyence.Ve.Interop
         public VapiStatus(Status status)
         {
             this.val = status;
+        }
+    }
+
+    public partial class VapiCommSystemInfo
+    {
+        /// <summary>
+        /// An empty controller record owned by this wrapper.
+        /// </summary>
+        public unsafe VapiCommSystemInfo()
+        {
+            _uthis = (AppCommSystemInfo*)Module1.@new((uint)sizeof(AppCommSystemInfo));
+            _bUnmageCreated = true;
         }
     }
 

@@ -87,6 +87,9 @@ internal unsafe partial class Module1
     internal static UserAcountInfo* rl(UserAcountInfo* p) { Zero(p, 0x40); return p; }
     internal static WinVideo* InitializeWinVideo(WinVideo* p) => p;
 
+    /// <summary>Simulator start-up parameters, 516 bytes: the setting id at 508 starts invalid.</summary>
+    internal static AppWinSimSimulatorServices.StartupParam* constructStartupParam(AppWinSimSimulatorServices.StartupParam* p) { Zero(p, 0x204); wm((AppSettingId*)((byte*)p + 508)); return p; }
+
     /// <summary>The file dialog's parameters live in the engine; the wrapper only borrows them.</summary>
     internal static AppFileSelectDialogParam* aev() => fileSelectDialogParam != null ? fileSelectDialogParam : fileSelectDialogParam = (AppFileSelectDialogParam*)@new(671 * 4);
     private static AppFileSelectDialogParam* fileSelectDialogParam;
