@@ -1,6 +1,5 @@
 // Joins of the module class: the names the wrappers call that stand for functions Module1.cs holds.
 using System;
-using Keyence.Ve.Interop;
 
 internal partial class Module1
 {
