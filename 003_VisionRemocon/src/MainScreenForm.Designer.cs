@@ -549,7 +549,7 @@ namespace VisionRemocon
                         vapiStatus = _controllerManager.startLogging(i);
                         //StatusがTimeOutの場合
                         if ((vapiStatus.val == Keyence.Ve.Interop.VapiStatus.Status.VE_TIMEOUT) ||
-                            (vapiStatus.val == (Keyence.Ve.Interop.VapiStatus.Status)INDEX_ICON_LAYOUT3_ON))
+                            (vapiStatus.val == Keyence.Ve.Interop.VapiStatus.Status.COMMUNICATION_ERROR))
                         {
                             // コントローラ接続状態停止
                             int systemId = _controllerManager.getController(i).getSystemId();

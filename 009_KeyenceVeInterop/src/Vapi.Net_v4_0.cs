@@ -49,7 +49,34 @@ namespace Keyence.Ve.Interop {
             SETTING_ERROR = 36,
             HIGH_FUNC_UNUSABLE = 37,
             UNKNOWN_ERROR = 98,
-            NO_SUPPORT = 99
+            NO_SUPPORT = 99,
+            // The link to the controller is gone or was never made (no session for the system id).
+            NOT_CONNECT = 100,
+            // A log that was not started was asked to stop or to report.
+            NOT_START = 101,
+            // A request was cancelled before it ended.
+            CANCELED = 102,
+            // The names VisionRemocon uses for the same values. The disconnect statuses also
+            // carry the names of the system-record states its main form reacts to.
+            OK = SUCCESS, Success = SUCCESS, STATUS_SUCCESS = SUCCESS, VAPI_OK = SUCCESS, VAPI_SUCCESS = SUCCESS, VAPI_STATUS_SUCCESS = SUCCESS,
+            STATUS_FAIL_ERROR_STATUS = FAIL,
+            VAPIERROR_BAD_PARAM = INVALID_PARAM, VAPI_EINVAL = INVALID_PARAM,
+            RDT_ALLOCATION_FAILURE = MEMORY_ALLOCATION_ERROR,
+            ETHER_NODETECT = NOT_FOUND, VAPI_ENOENT = NOT_FOUND, VAPI_STATUS_SERVICE_HOST_NOTFOUND = NOT_FOUND,
+            VE_TIMEOUT = TIMEOUT, STATUS_FAIL_TIMEOUT = TIMEOUT,
+            VAPIERROR_ALREADY_CONNECT = ALREADY_EXISTS, VAPI_EALREADY = ALREADY_EXISTS,
+            BUSY = RESOURCE_BUSY, VAPIERROR_BUSY = RESOURCE_BUSY, STATUS_FAIL_HOST_OPE = RESOURCE_BUSY,
+            VAPIERROR_OUT_OF_RANGE = OUT_OF_RANGE,
+            VAPI_STATUS_SERVICE_NOT_READY = NOT_AVAIL,
+            INVALID_REQUEST = INVALID_OPERATION, VAPIERROR_NOT_OPERATABLE = INVALID_OPERATION,
+            COMMUNICATION_ERROR = IO_ERROR, SERIAL_DISCONNECT = IO_ERROR, COM_GETSYSINFO = IO_ERROR,
+            VAPI_STATUS_INVALID_SOCKET = IO_ERROR, VAPI_STATUS_MULTICAST_ERROR = IO_ERROR, VAPI_STATUS_SOCKET_INIT_ERROR = IO_ERROR, VAPI_STATUS_SOCKET_OPEN_ERROR = IO_ERROR,
+            RDT_NO_UPDATE_CONCENT = NOT_PERMIT, VAPI_TESTINGED = NOT_PERMIT,
+            PORT_LOCKED = LOCKED, BUSY_SYSTEMCONTROL = LOCKED, EXIST_RECORD = LOCKED,
+            STATUS_FAIL_UNEXPECTED = UNKNOWN_ERROR,
+            ETHER_DISCONNECT = NOT_CONNECT, NO_RECORD = NOT_CONNECT, STATUS_FAIL_CONNECT = NOT_CONNECT, VAPIERROR_NOT_CONNECT = NOT_CONNECT,
+            VAPIERROR_NOT_START = NOT_START,
+            COMING_GETSYSINFO = CANCELED
         }
 
         internal VapiStatus(JalderiaStatus ustatus) {

@@ -246,6 +246,8 @@ namespace Keyence.Ve.Interop
             FIND_MODEL_CVX = 1,
             // XGとCVX
             FIND_MODEL_WI = 3,
+            // The name VisionRemocon's application definitions use.
+            FIND_HOST_CONTROLLER_VERSION = FIND_MODEL_CVX,
         };
         // 見つけたコントローラ数の最大値
 

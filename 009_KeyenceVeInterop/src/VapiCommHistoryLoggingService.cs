@@ -10,7 +10,11 @@ namespace Keyence.Ve.Interop
         {
             CALLBACK_HEADER,
             CALLBACK_DATA,
-            CALLBACK_STOP_LOG
+            CALLBACK_STOP_LOG,
+            // The names VisionRemocon uses: a new header adds the history node, each stored
+            // history (Update) marks it.
+            HISTORY_NOTIFY_HISTORYLOG_HEADER = CALLBACK_HEADER, NewData = CALLBACK_HEADER,
+            HISTORY_NOTIFY_HISTORYLOG_DATA = CALLBACK_DATA, Update = CALLBACK_DATA, HISTORY_NOTIFY_HISTORYLOG_END = CALLBACK_STOP_LOG
         };
 
         public delegate void VapiCommHistoryLoggingServiceCallbackFuncDelegate(int systemId, CallbackEventType eventType, VapiStatus status);

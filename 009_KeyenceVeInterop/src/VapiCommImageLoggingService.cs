@@ -9,7 +9,11 @@ namespace Keyence.Ve.Interop
 		{
 			CALLBACK_HEADER,
 			CALLBACK_DATA,
-			CALLBACK_STOP_LOG
+			CALLBACK_STOP_LOG,
+			// The names VisionRemocon uses: a new header adds the unit nodes, each image (Update)
+			// marks its unit.
+			IMAGE_NOTIFY_IMAGELOG_HEADER = CALLBACK_HEADER, NewData = CALLBACK_HEADER,
+			IMAGE_NOTIFY_IMAGELOG_DATA = CALLBACK_DATA, Update = CALLBACK_DATA, IMAGE_NOTIFY_IMAGELOG_END = CALLBACK_STOP_LOG
 		}
 		public delegate void VapiCommImageLoggingServiceCallbackFuncDelegate(int systemId, VapiCommImageLoggingService.CallbackEventType eventType, VapiStatus status, int param);
 		private unsafe AppCommImageLoggingService* _uthis;

@@ -95,12 +95,16 @@ namespace Keyence.Ve.Interop
         public enum AcquireMode
         {
             MODE_UP_NEW,
-            MODE_UP_ABSOLUTE
+            MODE_UP_ABSOLUTE,
+            // The name VisionRemocon uses for an update that arrives through the callback.
+            AsyncImage = MODE_UP_NEW
         }
         public enum UpdateMode
         {
             MODE_RDT,
-            MODE_CAPTURE = 1
+            MODE_CAPTURE = 1,
+            // The name VisionRemocon uses when it connects for its remote desktop view.
+            RequestPolling = MODE_RDT
         }
         public delegate void VapiCommRemoteDesktopServiceCallbackFuncDelegate(int systemId, VapiStatus status);
 

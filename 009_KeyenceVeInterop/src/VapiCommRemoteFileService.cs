@@ -298,7 +298,9 @@ namespace Keyence.Ve.Interop
         {
             CALLBACK_REMOTE_FILE_REQUEST_FILE_LIST,
             CALLBACK_REMOTE_FILE_DOWNLOAD_FILE,
-            CALLBACK_REMOTE_FILE_UPLOAD_FILE
+            CALLBACK_REMOTE_FILE_UPLOAD_FILE,
+            // The names VisionRemocon uses.
+            REMOTE_FILE_NOTIFY_FILELIST = CALLBACK_REMOTE_FILE_REQUEST_FILE_LIST, REMOTE_FILE_NOTIFY_DOWNLOAD = CALLBACK_REMOTE_FILE_DOWNLOAD_FILE
         }
 
         public enum FileListCode

@@ -15,6 +15,9 @@ public unsafe class VapiCommResultLoggingService : VapiCommServiceCommonInterfac
         CALLBACK_HEADER = 0x00,
         CALLBACK_DATA = 0x01,
         CALLBACK_STOP_LOG = 0x02,
+        // The names VisionRemocon uses; its main form and log view act on a new header.
+        RESULT_NOTIFY_RESULTLOG_HEADER = CALLBACK_HEADER, NewData = CALLBACK_HEADER, RESULT = CALLBACK_HEADER,
+        RESULT_NOTIFY_RESULTLOG_DATA = CALLBACK_DATA, RESULT_NOTIFY_RESULTLOG_END = CALLBACK_STOP_LOG,
     } ;
     
     private AppCommResultLoggingService * _uthis;

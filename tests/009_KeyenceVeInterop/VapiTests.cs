@@ -202,22 +202,23 @@ namespace Tests.KeyenceVeInteropTests
         }
     }
 
+    [Collection("Vapi callbacks")]
     public class VapiCallbackTests
     {
         [Fact]
         public void NativeEventsReachTheServiceDelegate()
         {
             var received = new ManualResetEvent(false);
-            string got = null;
+            object[] got = null;
             VapiCommRemoteFileService.getInstance();
             VapiCommRemoteFileService.callBackFunc = (systemId, eventType, status) =>
             {
-                got = systemId + " " + eventType + " " + status.val;
+                got = new object[] { systemId, eventType, status.val };
                 received.Set();
             };
             Module1.JalderiaCommRemoteFileService_Callback(3, 1, (JalderiaStatus)VapiStatus.Status.TIMEOUT);
             Assert.True(received.WaitOne(5000));
-            Assert.Equal("3 CALLBACK_REMOTE_FILE_DOWNLOAD_FILE TIMEOUT", got);
+            Assert.Equal(new object[] { 3, VapiCommRemoteFileService.CallbackEventType.CALLBACK_REMOTE_FILE_DOWNLOAD_FILE, VapiStatus.Status.TIMEOUT }, got);
 
             VapiStatus desktopStatus = default(VapiStatus);
             VapiCommRemoteDesktopService.callBackFunc = (systemId, status) => desktopStatus = status;
