@@ -236,6 +236,55 @@ namespace Keyence.Ve.Interop
             retVapiStatus.val = (VapiStatus.Status)_val;
             return retVapiStatus;
         }
+        /// <summary>
+        /// Sets the delegate the search result is handed to, then arms the native callback.
+        /// </summary>
+        /// <param name="func">Receives the status of each search</param>
+        public void setCallbackFunc(VapiCommControllerFindServiceCallbackFuncDelegate func)
+        {
+            callBackFunc = func;
+            AppCommControllerFindService_setCallback(_uthis);
+        }
+        /// <summary>
+        /// The number of controllers the searches since the last clearInfo found.
+        /// </summary>
+        /// <param name="count">Left as it is when the status is not SUCCESS</param>
+        /// <returns>ステータス値</returns>
+        public VapiStatus getControllerCountInfo(ref int count)
+        {
+            int num = 0;
+            VapiStatus retVapiStatus;
+            JalderiaStatus _val = AppCommControllerFindService_getControllerCount(_uthis, &num);
+            if (_val == JalderiaStatus.JALDERIA_SUCCESS)
+            {
+                count = num;
+            }
+            retVapiStatus.val = (VapiStatus.Status)_val;
+            return retVapiStatus;
+        }
+        /// <summary>
+        /// The records of the controllers found, each in a block its wrapper owns.
+        /// </summary>
+        /// <param name="infoArray">Left as it is when the status is not SUCCESS</param>
+        /// <returns>ステータス値</returns>
+        public VapiStatus getControllerInfo(ref VapiCommSystemInfo[] infoArray)
+        {
+            int num = 0;
+            VapiStatus retVapiStatus;
+            JalderiaStatus _val = AppCommControllerFindService_getControllerCount(_uthis, &num);
+            VapiCommSystemInfo[] infos = new VapiCommSystemInfo[_val == JalderiaStatus.JALDERIA_SUCCESS ? num : 0];
+            for (int i = 0; i < infos.Length && _val == JalderiaStatus.JALDERIA_SUCCESS; i++)
+            {
+                infos[i] = new VapiCommSystemInfo();
+                _val = AppCommControllerFindService_getControllerInfo(_uthis, i, infos[i].getPtr());
+            }
+            if (_val == JalderiaStatus.JALDERIA_SUCCESS)
+            {
+                infoArray = infos;
+            }
+            retVapiStatus.val = (VapiStatus.Status)_val;
+            return retVapiStatus;
+        }
 
         // コントローラ検索時に通信するモデルの型
         public enum FindModel

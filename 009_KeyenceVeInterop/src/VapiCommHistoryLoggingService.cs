@@ -129,6 +129,27 @@ namespace Keyence.Ve.Interop
             c.EndInvoke(ar);
         }
         
+        public unsafe void addCallback(VapiCommHistoryLoggingServiceCallbackFuncDelegate func)
+        {
+            // The delegate is in place before the native side is armed, so the first event finds it.
+            callBackFunc = func;
+            Module1.AppCommHistoryLoggingService_addCallback(this._uthis);
+        }
+
+        /// <summary>
+        /// The header of the running history log, in a new block owned by its wrapper, handed out
+        /// whatever the status.
+        /// </summary>
+        public unsafe VapiStatus getHeaderInfo(int systemId, ref VapiHistoryLogHeader pHeader)
+        {
+            VapiStatus result;
+            VapiHistoryLogHeader header = new VapiHistoryLogHeader();
+            pHeader = header;
+            result.val = (VapiStatus.Status)Module1.AppCommHistoryLoggingService_getHeaderInfo(this._uthis, systemId, header.getPtr());
+
+            return result;
+        }
+
         public unsafe void removeCallback()
         {
             Module1.yr(this._uthis);

@@ -128,6 +128,26 @@ namespace Keyence.Ve.Interop
 		{
 			((VapiCommImageLoggingService.VapiCommImageLoggingServiceCallbackFuncDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate).EndInvoke(ar);
 		}
+		public unsafe void addCallback(VapiCommImageLoggingService.VapiCommImageLoggingServiceCallbackFuncDelegate func)
+		{
+			// The delegate is in place before the native side is armed, so the first event finds it.
+			VapiCommImageLoggingService.callBackFunc = func;
+			Module1.AppCommImageLoggingService_addCallback(this._uthis);
+		}
+		/// <summary>
+		/// The header of the running image log, in a new block owned by its wrapper; the unit table
+		/// it points to stays the service's. The wrapper is handed out whatever the status.
+		/// </summary>
+		public unsafe VapiStatus getHeaderInfo(int systemId, ref VapiImageLogHeader pHeader)
+		{
+			VapiImageLogHeader header = new VapiImageLogHeader();
+			pHeader = header;
+			JalderiaStatus status = Module1.AppCommImageLoggingService_getHeaderInfo(this._uthis, systemId, header.getPtr());
+			return new VapiStatus
+			{
+				val = (VapiStatus.Status)status
+			};
+		}
 		/// <summary>
 		/// Native unregistration comes before clearing the delegate so in-flight events still have
 		/// a target.
@@ -137,7 +157,7 @@ namespace Keyence.Ve.Interop
 			Module1.aak(this._uthis);
 			VapiCommImageLoggingService.callBackFunc = null;
 		}
-		public unsafe VapiStatus getSaveFilePath(int systemId, int unitNo, out string pFilePath)
+		public unsafe VapiStatus getSaveFilePath(int systemId, int unitNo, ref string pFilePath)
 		{
 			// Receives an ANSI path of at most 255 characters, and the leading terminator yields
 			// an empty string when nothing is written.

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
@@ -214,6 +215,72 @@ namespace Keyence.Ve.Interop
             // The buffer is freed with the allocator's matching release, after the native call has
             // returned.
             Module1.wl((void*)points);
+            return result;
+        }
+
+        unsafe public void addCallback(VapiCommRemoteDesktopService.VapiCommRemoteDesktopServiceCallbackFuncDelegate func)
+        {
+            // The delegate is in place before the native side is armed, so the first event finds it.
+            VapiCommRemoteDesktopService.callBackFunc = func;
+            Module1.AppCommRemoteDesktopService_addCallback(this._uthis);
+        }
+
+        /// <summary>
+        /// Size of the last screen the controller sent.
+        /// </summary>
+        unsafe public VapiStatus getRemoteDesktopSize(out int width, out int height)
+        {
+            int w = 0;
+            int h = 0;
+            VapiStatus result = default(VapiStatus);
+            result.val = (VapiStatus.Status)Module1.AppCommRemoteDesktopService_getRemoteDesktopSize(this._uthis, &w, &h);
+            width = w;
+            height = h;
+            return result;
+        }
+
+        /// <summary>
+        /// Copies the last screen the controller sent into the bitmap, as far as both reach.
+        /// </summary>
+        unsafe public VapiStatus getRemoteDesktopImage(Bitmap bmp)
+        {
+            VapiStatus result = default(VapiStatus);
+            BitmapData data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+            try
+            {
+                result.val = (VapiStatus.Status)Module1.AppCommRemoteDesktopService_getRemoteDesktopImage(this._uthis, (byte*)data.Scan0.ToPointer(), data.Stride, bmp.Width, bmp.Height);
+            }
+            finally
+            {
+                bmp.UnlockBits(data);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The controller's user groups and the key assignments of each; every record is a block its
+        /// wrapper owns. Both arrays are empty unless the count could be read.
+        /// </summary>
+        unsafe public VapiStatus getKeyCustomizeParam(int systemId, out VapiUserGroupInfo[] userGroupInfo, out VapiGlobalEnvKeyCustomizeParamBody[] keyCustomizeParam)
+        {
+            int num = 0;
+            VapiStatus result = default(VapiStatus);
+            result.val = (VapiStatus.Status)Module1.AppCommRemoteDesktopService_getKeyCustomizeCount(this._uthis, systemId, &num);
+            if (result.val != VapiStatus.Status.SUCCESS)
+            {
+                num = 0;
+            }
+            userGroupInfo = new VapiUserGroupInfo[num];
+            keyCustomizeParam = new VapiGlobalEnvKeyCustomizeParamBody[num];
+            for (int i = 0; i < num; i++)
+            {
+                // A user group record is its 33-byte name and the password flag at 36.
+                userGroupInfo[i] = new VapiUserGroupInfo((UserGroupInfo*)Module1.@new(40u));
+                userGroupInfo[i].setUnmanageCreated();
+                keyCustomizeParam[i] = new VapiGlobalEnvKeyCustomizeParamBody((AppGlobalEnvKeyCustomizeParamBody*)Module1.@new((uint)sizeof(AppGlobalEnvKeyCustomizeParamBody)));
+                keyCustomizeParam[i].setUnmanageCreated();
+                result.val = (VapiStatus.Status)Module1.AppCommRemoteDesktopService_getKeyCustomizeParam(this._uthis, systemId, i, userGroupInfo[i].getPtr(), keyCustomizeParam[i].getPtr());
+            }
             return result;
         }
 

@@ -109,6 +109,13 @@ namespace Keyence.Ve.Interop
             ((VapiCommRemoteFileServiceCallbackFuncDelegate) ((AsyncResult) ar).AsyncDelegate).EndInvoke(ar);
         }
 
+        public unsafe void addCallback(VapiCommRemoteFileServiceCallbackFuncDelegate func)
+        {
+            // The delegate is in place before the native side is armed, so the first event finds it.
+            callBackFunc = func;
+            Module1.AppCommRemoteFileService_addCallback(this._uthis);
+        }
+
         public unsafe void removeCallback()
         {
             // The native side is unhooked before the managed handler is cleared, so no event

@@ -168,6 +168,27 @@ public unsafe class VapiCommResultLoggingService : VapiCommServiceCommonInterfac
 		((VapiCommResultLoggingServiceCallbackFuncDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate).EndInvoke(ar);
 	}
 
+    public  void addCallback(VapiCommResultLoggingServiceCallbackFuncDelegate func)
+    {
+        // The delegate is in place before the native side is armed, so the first event finds it.
+        callBackFunc = func;
+        Interop.app_CommResultLoggingService_addCallback(_uthis);
+    }
+
+    /// <summary>
+    /// The header of the running result log, in a new block owned by its wrapper; the unit tables it
+    /// points to stay the service's. The wrapper is handed out whatever the status.
+    /// </summary>
+    public  VapiStatus getHeaderInfo(Int32 systemId, ref VapiResultLogHeader pHeader)
+    {
+        VapiResultLogHeader header = new VapiResultLogHeader();
+        pHeader = header;
+        VapiStatus ret = new VapiStatus();
+        ret.val = (VapiStatus.Status)Interop.app_CommResultLoggingService_getHeaderInfo(_uthis, systemId, header.getPtr());
+        
+         return ret;
+    }
+
     public  void removeCallback()
     {
 		// Native unregistration comes first, so no new event should reach a delegate that has been
@@ -192,6 +213,21 @@ public unsafe class VapiCommResultLoggingService : VapiCommServiceCommonInterfac
         VapiStatus ret = new VapiStatus();
         ret.val = (VapiStatus.Status)Interop.app_CommResultLoggingService_getResultBinaryData(_uthis, outDataIdirPtr, itemIdx, arrayIdx, memberIdx, 0);
         outData = new Byte[128];Marshal.Copy(outDataIntPtr, outData,0, 128); Marshal.FreeHGlobal(outDataIntPtr);
+        
+         return ret;
+    }
+    /// <summary>
+    /// One value of the data setResultData picked, as text; outStr is left as it is unless the
+    /// status is SUCCESS.
+    /// </summary>
+    public  VapiStatus getResultTextData(ref string outStr, Int32 itemIdx, Int32 arrayIdx, Int32 memberIdx)
+    {
+        IntPtr outStrIntPtr = Allocator.Instance.GetBufferPointer(256);
+        VapiStatus ret = new VapiStatus();
+        ret.val = (VapiStatus.Status)Interop.app_CommResultLoggingService_getResultTextData(_uthis, (sbyte *)outStrIntPtr.ToPointer(), 256, itemIdx, arrayIdx, memberIdx);
+        if (ret.val == VapiStatus.Status.SUCCESS)
+            outStr = stringConvertController.getInstance()->toManagedString(outStrIntPtr);
+        Marshal.FreeHGlobal(outStrIntPtr);
         
          return ret;
     }

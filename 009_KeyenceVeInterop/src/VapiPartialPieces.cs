@@ -62,6 +62,9 @@ namespace Keyence.Ve.Interop
         private static unsafe JalderiaStatus AppCommControllerFindService_findControllerUSB(AppCommControllerFindService* p, int findModel) => Module1.AppCommControllerFindService_findControllerUSB(p, findModel);
         private static unsafe JalderiaStatus AppCommControllerFindService_clearInfo(AppCommControllerFindService* p) => Module1.AppCommControllerFindService_clearInfo(p);
         private static unsafe JalderiaStatus AppCommControllerFindService_cancelFindRequest(AppCommControllerFindService* p) => Module1.AppCommControllerFindService_cancelFindRequest(p);
+        private static unsafe void AppCommControllerFindService_setCallback(AppCommControllerFindService* p) => Module1.AppCommControllerFindService_setCallback(p);
+        private static unsafe JalderiaStatus AppCommControllerFindService_getControllerCount(AppCommControllerFindService* p, int* count) => Module1.AppCommControllerFindService_getControllerCount(p, count);
+        private static unsafe JalderiaStatus AppCommControllerFindService_getControllerInfo(AppCommControllerFindService* p, int index, AppCommSystemInfo* info) => Module1.AppCommControllerFindService_getControllerInfo(p, index, info);
     }
 
     public partial class VapiCameraCommonParamBody

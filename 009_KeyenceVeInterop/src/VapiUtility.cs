@@ -641,6 +641,38 @@ namespace Keyence.Ve.Interop
             // null.
             return Marshal.PtrToStringAnsi((IntPtr)Module1.aew(_uthis, (int)operationId, (int)keyNo));
         }
+
+        /// <summary>
+        /// The function assigned to a command key; functionNo is left as it is unless the status
+        /// is SUCCESS.
+        /// </summary>
+        /// <param name="operationId">キー操作ID，VapiKeyOperation.xxを使用</param>
+        /// <param name="keyNo">コードID，VapiConsoleKeyCode.xxを使用</param>
+        /// <param name="functionNo">機能ID</param>
+        /// <returns></returns>
+        unsafe public VapiStatus getFunction(VapiKeyOperation operationId, VapiConsoleKeyCode keyNo, ref VapiKeyFunction functionNo)
+        {
+            VapiStatus ret;
+            Int32 function = 0;
+            ret.val = (VapiStatus.Status)Module1.AppGlobalEnvKeyCustomizeParamBody_getFunction(_uthis, (Int32)operationId, (Int32)keyNo, &function);
+            if (ret.val == VapiStatus.Status.SUCCESS)
+            {
+                functionNo = (VapiKeyFunction)function;
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// The name a function is shown under, in the current language.
+        /// </summary>
+        unsafe public static string getFunctionName(VapiKeyFunction functionNo)
+        {
+            IntPtr name = Allocator.Instance.GetBufferPointer(257);
+            Module1.AppGlobalEnvKeyCustomizeParamBody_getFunctionName((Int32)functionNo, (sbyte*)name.ToPointer(), 257);
+            string ret = Module1.sj(Module1.si(), name);
+            Marshal.FreeHGlobal(name);
+            return ret;
+        }
         #endregion
 
         #region IDisposable の実装

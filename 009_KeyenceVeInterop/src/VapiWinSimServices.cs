@@ -400,6 +400,18 @@ namespace Keyence.Ve.Interop
             return (VapiLanguageType) global::Module1.axw(this._uthis);
         }
 
+        /// <summary>
+        /// Whether the text can be shown in the language, that is, survives its character set.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool isEnableUnicodeForLanguage(string text, VapiLanguageType languageType)
+        {
+            fixed (char* chars = text)
+            {
+                return global::Module1.AppWinSimServices_isEnableUnicodeForLanguage(this._uthis, chars, (int) languageType) != 0;
+            }
+        }
+
         public unsafe VapiStatus setConvertLanguage(VapiLanguageType languageType)
         {
             VapiStatus status;

@@ -289,6 +289,22 @@ internal unsafe partial class Module1
         p->function[op * 9 + key] = function;
         return SetText(aew(p, op, key), 257, command);
     }
+    internal static JalderiaStatus AppGlobalEnvKeyCustomizeParamBody_getFunction(AppGlobalEnvKeyCustomizeParamBody* p, int op, int key, int* function)
+    {
+        if ((uint)op >= 3 || (uint)key >= 9)
+        {
+            return JalderiaStatus.JALDERIA_ERR_PARAM;
+        }
+        *function = p->function[op * 9 + key];
+        return Success;
+    }
+    /// <summary>A function is shown under its identifier; no function (-1) as "-".</summary>
+    internal static void AppGlobalEnvKeyCustomizeParamBody_getFunctionName(int function, sbyte* name, int size)
+    {
+        IntPtr text = Marshal.StringToHGlobalAnsi(function == (int)VapiKeyFunction.KEY_CUSTOM_UNDEFINED ? "-" : ((VapiKeyFunction)function).ToString());
+        strncpy_s(name, size, (sbyte*)text, uint.MaxValue);
+        Marshal.FreeHGlobal(text);
+    }
 
     // Position adjustment, filled by the engine.
     internal static int ajr(AppPosAdjParamBody* p) => p->defaultSourceIndex;

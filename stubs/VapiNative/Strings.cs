@@ -2,6 +2,7 @@
 // language gets, the virtual "from native" call handed on to the per-language converters that
 // Module1.cs holds, and the converter functions under the other names the wrappers use.
 using System;
+using System.Text;
 using Keyence.Ve.Interop;
 
 /// <summary>The converter classes; a converter block holds its kind in place of a vtable.</summary>
@@ -77,6 +78,21 @@ internal unsafe partial class Module1
     internal static void* GetProjectManagerInstance() => null;
     internal static AppGlobalEnvMiscParamBody* GetGlobalEnvParam(void* projectManager) => agd(age());
     internal static int GetEngineerLanguage(AppGlobalEnvMiscParamBody* param) => param->engineerLangType;
+
+    /// <summary>Whether text comes back unchanged through the code page of the language's converter.</summary>
+    internal static int AppWinSimServices_isEnableUnicodeForLanguage(AppWinSimServices* services, char* text, int language)
+    {
+        if (text == null || language < 0 || language > (int)AppLanguageType.APP_VI)
+        {
+            return 0;
+        }
+        stringConvert* converter = CreateStringConvert(language);
+        int[] codePages = { 932, 20127, 54936, 950, 51949, 874, 1252, 65001 };
+        Encoding encoding = Encoding.GetEncoding(codePages[(int)converter->kind]);
+        delete(converter);
+        string s = new string(text);
+        return encoding.GetString(encoding.GetBytes(s)) == s ? 1 : 0;
+    }
 }
 
 internal unsafe partial struct stringConvertController

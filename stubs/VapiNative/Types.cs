@@ -200,6 +200,7 @@ internal enum CaptureImageType { }
 internal enum AppLanguageType { APP_JP, APP_EN, APP_GE, APP_TC, APP_SC, APP_KR, APP_TH, APP_FR, APP_IT, APP_ES, APP_ID, APP_PT, APP_VI }
 
 // The wrappers cast this straight to VapiStatus.Status, so the numbers are the same.
-internal enum JalderiaStatus { JALDERIA_SUCCESS = 0, SUCCESS = 0, FAILED = 1, JALDERIA_ERR_PARAM = 2, JALDERIA_ERR_NOT_FOUND = 6, JALDERIA_ERR_OUT_OF_RANGE = 12, JALDERIA_ERR_NOT_AVAIL = 13 }
+internal enum JalderiaStatus { JALDERIA_SUCCESS = 0, SUCCESS = 0, FAILED = 1, JALDERIA_ERR_PARAM = 2, JALDERIA_ERR_NOT_FOUND = 6, JALDERIA_ERR_ALREADY_EXISTS = 9, JALDERIA_ERR_BUSY = 10, JALDERIA_ERR_OUT_OF_RANGE = 12, JALDERIA_ERR_NOT_AVAIL = 13,
+    JALDERIA_ERR_INVALID_OPERATION = 14, JALDERIA_ERR_NO_SUPPORT = 99, JALDERIA_ERR_NOT_CONNECTED = 100, JALDERIA_ERR_NOT_STARTED = 101, JALDERIA_ERR_CANCELED = 102 }
 
 namespace libded { internal static partial class std { } }
