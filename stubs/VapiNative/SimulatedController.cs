@@ -380,6 +380,7 @@ internal sealed unsafe class SimulatedController
         return JalderiaStatus.JALDERIA_SUCCESS;
     }
 
+    /// <summary>A search over USB ends before it returns, with no callback: callers read the result at once.</summary>
     internal JalderiaStatus FindUsb(int findModel)
     {
         if (!Answers(findModel))
@@ -393,7 +394,6 @@ internal sealed unsafe class SimulatedController
                 found.Add(UsbSystemId);
             }
         }
-        Post(() => Raise(Service.Find, () => Module1.JalderiaCommController_FindServiceCallback(JalderiaStatus.JALDERIA_SUCCESS)));
         return JalderiaStatus.JALDERIA_SUCCESS;
     }
 
