@@ -92,7 +92,9 @@ namespace HeightImageViewer
         ALLResizable = XAxisResizable | YAxisResizable | CornerResizable,
         Centerresizable = 8,
         AxisResizableWithinCenter = XAxisResizable | YAxisResizable | Centerresizable,
-        ALLResizableWithinCenter = ALLResizable | Centerresizable
+        ALLResizableWithinCenter = ALLResizable | Centerresizable,
+        VerticalResizable = YAxisResizable,
+        HorizontalResizable = XAxisResizable
     };
 
     public enum CCRegionType

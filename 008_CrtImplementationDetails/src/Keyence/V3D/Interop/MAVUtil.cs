@@ -228,6 +228,42 @@ namespace Keyence.V3D.Interop
 	
             return wHeightValue;
         }
+
+
+        /// <summary>
+        /// Gives the length of one pixel in x and y and of one height unit in z, in mm. Returns 0,
+        /// or -1 for a model whose height unit follows from its limit values, whose z is then 0.
+        /// </summary>
+        public static int GetMeasureLengthPerPixel(CliThreeDViewType viewType, out float xLength, out float yLength, out float zLength)
+        {
+            // The x and y pitch are chosen here: 10 µm a pixel, doubled for TYPE40 as its z unit is.
+            xLength = yLength = (viewType == CliThreeDViewType.VT_THREED_VIEW_TYPE40) ? 0.02f : 0.01f;
+            zLength = 0f;
+            if (viewType == CliThreeDViewType.VT_THREED_VIEW_TYPE15)
+            {
+                zLength = 0.00025f;
+            }
+            else if (viewType == CliThreeDViewType.VT_THREED_VIEW_TYPE40)
+            {
+                zLength = 0.0005f;
+            }
+            return (zLength == 0f) ? -1 : 0;
+        }
+
+
+        /// <summary>
+        /// Gives the span the model measures in x, y and z, in mm: 2048 x 4096 pixels and the 32766
+        /// height units above "no height". Example: TYPE15 gives z = 8.1915 mm, that is ±4.1 mm.
+        /// </summary>
+        public static int GetMeasureRange(CliThreeDViewType viewType, out float xRange, out float yRange, out float zRange)
+        {
+            float xLength, yLength, zLength;
+            int ret = GetMeasureLengthPerPixel(viewType, out xLength, out yLength, out zLength);
+            xRange = 2048 * xLength;
+            yRange = 4096 * yLength;
+            zRange = 32766 * zLength;
+            return ret;
+        }
     }
 
     public enum CliThreeDViewType
@@ -238,7 +274,8 @@ namespace Keyence.V3D.Interop
         VT_THREED_VIEW_TYPE_LJV_7060 = 3,
         VT_THREED_VIEW_TYPE_LJV_7080 = 4,
         VT_THREED_VIEW_TYPE_LJV_7200 = 5,
-        VT_THREED_VIEW_TYPE_LJV_7300 = 6
+        VT_THREED_VIEW_TYPE_LJV_7300 = 6,
+        Ext = 7
     };
 
     public struct ThreeDCoordVal
