@@ -242,6 +242,8 @@ namespace HeightImageViewer
 
             Application.Idle += Application_Idle;
 
+            // Binds a list instance: a BindingSource given the type alone makes no list under Mono.
+            this.cameraListBindingSource.DataSource = new CameraList();
             this._commandQueue.CameraListSource = this.cameraListBindingSource;
             // An empty image is shown until the first file or command arrives.
             this._commandQueue.ExecSetEmptyImageCommmand();
@@ -815,7 +817,8 @@ namespace HeightImageViewer
             if (!height.Equals(string.Empty))
             {
                 commandText.Append("Height:");
-                commandText.Append(height);
+                // Items of the command are split on '/', so a path goes in with backslashes only.
+                commandText.Append(height.Replace('/', '\\'));
                 commandText.Append("/");
             }
             if (Program.IsMonoImageEnable && !contrast.Equals(string.Empty))
@@ -823,7 +826,7 @@ namespace HeightImageViewer
                 if (existContrast)
                 {
                     commandText.Append("Gray:");
-                    commandText.Append(contrast);
+                    commandText.Append(contrast.Replace('/', '\\'));
                     commandText.Append("/");
                 }
             }
@@ -881,6 +884,11 @@ namespace HeightImageViewer
             if (isUnc)
             {
                 ret = "\\\\" + ret;
+            }
+            // Split drops the leading backslash of a rooted path too, such as "/data" on Linux.
+            else if (formedPath.StartsWith("\\"))
+            {
+                ret = "\\" + ret;
             }
 
             // trueでフォルダチェックする際は、呼び出したとき既に'\'で終わってる事があるのでチェック。
@@ -1071,7 +1079,7 @@ namespace HeightImageViewer
                 {
                     StringBuilder builder = new StringBuilder("OpenMultiFile:");
                     builder.Append("Height:");
-                    builder.Append(files[0]);
+                    builder.Append(files[0].Replace('/', '\\'));
                     builder.Append("/");
                     this.toolStripStatusLabel2.Text = files[0];
                     this.toolStripStatusLabel2.Select(this.toolStripStatusLabel2.Text.Length, 0);

@@ -78,11 +78,12 @@ namespace HeightImageViewer.Command
                 if (v.StartsWith("Height:"))
                 {
                     // Replace removes every occurrence of the key, not only the leading one.
-                    heightFilePath = v.Replace("Height:", "");
+                    // Paths come with backslashes, which are turned into this system's separator.
+                    heightFilePath = v.Replace("Height:", "").Replace('\\', System.IO.Path.DirectorySeparatorChar);
                 }
                 if (v.StartsWith("Gray:"))
                 {
-                    grayFilePath = v.Replace("Gray:", "");
+                    grayFilePath = v.Replace("Gray:", "").Replace('\\', System.IO.Path.DirectorySeparatorChar);
                 }
                 if (v.StartsWith("Gain:"))
                 {
