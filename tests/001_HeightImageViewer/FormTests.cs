@@ -186,6 +186,47 @@ namespace Tests.HeightImageViewerTests
         }
 
         [Fact]
+        public void ADroppedBitmapIsOpenedAndOtherFilesAreRefused()
+        {
+            using (Viewer viewer = new Viewer())
+            {
+                string path = viewer.WriteHeightImage("W001_height_0001.bmp", 16, 12, Ramp);
+                Control panel = viewer.Control<SplitContainer>("splitContainer1").Panel1;
+                Func<string, DragDropEffects> enter = file =>
+                {
+                    DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+                    Raise(panel, "OnDragEnter", e);
+                    return e.Effect;
+                };
+                Assert.Equal(DragDropEffects.None, viewer.Get(() => enter(Path.Combine(viewer.Folder, "notes.txt"))));
+                Assert.Equal(DragDropEffects.Move, viewer.Get(() => enter(path)));
+
+                viewer.Do(() => Raise(panel, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move)));
+                viewer.WaitForQueue();
+
+                Assert.Equal(path, viewer.Get(() => viewer.Control<ToolStripTextBox>("toolStripStatusLabel2").Text));
+                Assert.Equal(16, viewer.Heights.Width);
+                Assert.Equal(5500, viewer.HeightAt(15, 0));
+            }
+        }
+
+        private static void Raise(Control control, string method, DragEventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        [Fact]
+        public void AlwaysOnTopBoxKeepsTheWindowInFront()
+        {
+            using (Viewer viewer = new Viewer())
+            {
+                Assert.True(viewer.Get(() => viewer.Form.TopMost));
+                viewer.Do(() => viewer.Control<CheckBox>("cb_TopMostSelect").Checked = false);
+                Assert.False(viewer.Get(() => viewer.Form.TopMost));
+            }
+        }
+
+        [Fact]
         public void OwnerOptionChoosesTheViewOnlyOrTheFileOpenMode()
         {
             Assert.False(StartProgram("/owner:VisionEditor"));
