@@ -292,7 +292,7 @@ namespace VisionRemocon
         /// </summary>
         /// <param name="strFromIP">IPアドレス</param>
         /// <returns>変更後IPアドレス</returns>
-        private string getPutToghterIPAdressFigure(string strFromIP)
+        internal static string getPutToghterIPAdressFigure(string strFromIP)
         {
             char pad = ' ';
             string strToIP = "";
@@ -359,7 +359,7 @@ namespace VisionRemocon
                         isChecked = addContModel.getBeforeControllerList()[i].isChecked();
                     }
 
-                    string strIPAddressFromFile = this.getPutToghterIPAdressFigure(listControllerForDataGrid[i]._addressName);
+                    string strIPAddressFromFile = getPutToghterIPAdressFigure(listControllerForDataGrid[i]._addressName);
                     string strControllerNameFromFile = listControllerForDataGrid[i]._controllerName;
                     if (strControllerNameFromFile != "" && strControllerNameFromFile != null)
                     {

@@ -1,5 +1,4 @@
 using VisionRemocon.Properties;
-using VisionRemocon.Resources;
 
 namespace VisionRemocon
 {

@@ -89,7 +89,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : createLogView : " + ex.Message);
 				result = null;
 			}
@@ -131,7 +131,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : getLogViewNumber : " + ex.Message);
 				result = num + 1;
 			}
@@ -168,7 +168,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : logView_Disposed : " + ex.Message);
 			}
 		}
@@ -183,7 +183,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : createRDT_MenuClick : " + ex.Message);
 			}
 		}
@@ -198,7 +198,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : menuItemRDT_Click : " + ex.Message);
 			}
 		}
@@ -236,7 +236,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Logger.writeLog_For_FormShow("MainScreenForm : createRDTView : " + ex.Message);
 				Console.WriteLine("MainScreenForm : createRDTView : " + ex.Message);
 			}
@@ -274,7 +274,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : getPresentRDTModeState : " + ex.Message);
 				result = Settings.Default.RDT_STATE_CONTINUOUS;
 			}
@@ -307,7 +307,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : createRDTView(int intListNo, Point point, int intWidth, int intHeight) : " + ex.Message);
 				result = null;
 			}
@@ -335,7 +335,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : getSystemViewTagValue : " + ex.Message);
 			}
 			return result;
@@ -390,7 +390,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Logger.writeLog_For_FormShow("RDTViewForm : showRDT : " + ex.Message);
 				Console.WriteLine("MainScreenForm : showRDT : " + ex.Message);
 			}
@@ -410,7 +410,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : event_ChangeDirtyFlag : " + ex.Message);
 			}
 		}
@@ -442,7 +442,7 @@ namespace VisionRemocon
 				}
 				catch (Exception ex)
 				{
-					this.ExceptionLogWrite(ex);
+					ExceptionLogWrite(ex);
 					Console.WriteLine("MainScreenForm : remoteDsktopView_Disposed : " + ex.Message);
 				}
 			}
@@ -482,7 +482,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : controlConsoleView : " + ex.Message);
 			}
 		}
@@ -520,7 +520,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : changeEnabledConsMenu : " + ex.Message);
 			}
 		}
@@ -565,7 +565,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : changeEnabledRDTOpenMenu : " + ex.Message);
 			}
 		}
@@ -627,7 +627,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : changeEnabledLoggingMenu : " + ex.Message);
 			}
 		}
@@ -645,7 +645,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : MainScreenForm_MdiChildActivate : " + ex.Message);
 			}
 		}
@@ -665,7 +665,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : controlRelateRDTControl : " + ex.Message);
 			}
 		}
@@ -693,7 +693,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : controlFitButton : " + ex.Message);
 			}
 		}
@@ -745,7 +745,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : controlUpdateButton : " + ex.Message);
 			}
 		}
@@ -809,7 +809,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : controlConsoleViewButton : " + ex.Message);
 			}
 		}
@@ -857,7 +857,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : activeForm_SizeChanged : " + ex.Message);
 			}
 		}
@@ -900,7 +900,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex2)
 			{
-				this.ExceptionLogWrite(ex2);
+				ExceptionLogWrite(ex2);
 				Console.WriteLine("MainScreenForm : controlComboBoxMagnification : " + ex2.Message);
 			}
 		}
@@ -920,7 +920,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : cmbBoxMagnification_SelectedIndexChanged : " + ex.Message);
 			}
 		}
@@ -938,7 +938,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : cmbBoxMagnification_KeyPress : " + ex.Message);
 			}
 		}
@@ -975,7 +975,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : cmbBoxMagnification_KeyDown : " + ex.Message);
 			}
 		}
@@ -991,7 +991,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : cmbBoxMagnification_KeyUp : " + ex.Message);
 			}
 		}
@@ -1019,7 +1019,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : cmbBoxMagnification_LostFocus : " + ex.Message);
 			}
 		}
@@ -1039,7 +1039,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : setMagnification : " + ex.Message);
 			}
 		}
@@ -1132,7 +1132,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : toolBarBtnUpdate_Click : " + ex.Message);
 			}
 		}
@@ -1150,7 +1150,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : toolBarBtnFit_Click : " + ex.Message);
 			}
 		}
@@ -1171,7 +1171,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : setRDTFit : " + ex.Message);
 			}
 		}
@@ -1189,7 +1189,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : createCapture_Click : " + ex.Message);
 			}
 		}
@@ -1207,7 +1207,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : setMagnification : " + ex.Message);
 			}
 		}
@@ -1235,7 +1235,7 @@ namespace VisionRemocon
 			}
 			catch (Exception ex)
 			{
-				this.ExceptionLogWrite(ex);
+				ExceptionLogWrite(ex);
 				Console.WriteLine("MainScreenForm : setAllRDTFit : " + ex.Message);
 			}
 		}

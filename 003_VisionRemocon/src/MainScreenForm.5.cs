@@ -12,19 +12,7 @@ using System.Reflection;
 using System.Globalization;
 using System.Resources;
 using Keyence.Ve.Interop;
-using VisionRemocon.Common;
-using VisionRemocon.Property;
 using VisionRemocon.Utility;
-using VisionRemocon.InputDialog;
-using VisionRemocon.ExceptionLogWriter;
-using VisionRemocon.View.control;
-using VisionRemocon.Service;
-
-using VisionRemocon.Property.service;
-
-using VisionRemocon.InvokeRequest;
-using VisionRemocon.ErrorWatcher.service;
-using VisionRemocon.Service.Abstraction;
 
 namespace VisionRemocon
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VisionRemocon.Log;
 using VisionRemocon.Properties;
 
 namespace VisionRemocon
@@ -4444,7 +4443,7 @@ namespace VisionRemocon
         /// Adapts a raw window handle to IWin32Window so MessageBox can take it as owner. The
         /// handle is stored as given and not validated.
         /// </summary>
-        private class WindowWrapper : System.Windows.Forms.IWin32Window
+        internal class WindowWrapper : System.Windows.Forms.IWin32Window
         {
             #region IWin32Window メンバ
 

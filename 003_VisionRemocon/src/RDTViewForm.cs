@@ -128,6 +128,7 @@ namespace VisionRemocon
         {
             Logger.writeLog_For_FormShow("RDTViewForm : コンストラクタ : 開始");
             InitializeComponent();
+            initializeContextMenu();
             pictBoxRDT.MouseWheel += new MouseEventHandler(this.pictBoxRDT_MouseWheel);
             this.Font = VisionTerminalCommon.GetCommonFont();
 
@@ -967,8 +968,9 @@ namespace VisionRemocon
                 }
 
                 // bmp is null when no image is shown, and the exception then reaches the last
-                // catch, which shows MSG_RDT_107.
-                bmp.Save(strFilenName, ImageFormat.Bmp);
+                // catch, which shows MSG_RDT_107. GDI+ takes the path as it stands, so the
+                // backslashes become the platform's separator.
+                bmp.Save(strFilenName.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Bmp);
             }
             catch (System.IO.PathTooLongException ex1) //  指定したファイル名が長すぎる場合にスローされる例外
             {

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Drawing;
 using Keyence.Ve.Interop;
 using VisionRemocon.Properties;
+using WindowWrapper = VisionRemocon.MessageOutputCommon.WindowWrapper;
 
 namespace VisionRemocon
 {

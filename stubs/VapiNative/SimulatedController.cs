@@ -669,6 +669,11 @@ internal sealed unsafe class SimulatedController
                 return JalderiaStatus.JALDERIA_ERR_PARAM;
             }
             s.logs[log] = new Log { root = root, notify = notify, writeFile = writeFile };
+            if (log == 0)
+            {
+                // The result header names the unit's file where this log writes it.
+                Put(resultUnits->fileName, 256, Path.Combine(root, ResultFileName));
+            }
         }
         Post(() => RaiseLog(log, systemId, Header, JalderiaStatus.JALDERIA_SUCCESS, 0));
         return JalderiaStatus.JALDERIA_SUCCESS;
