@@ -159,6 +159,8 @@ namespace Tests.HeightImageViewerTests
                     dialog.HeightImageFolderPath = viewer.Folder;
                     Viewer.Field<Button>(dialog, "btnOK").PerformClick();
                 });
+                // Next is pressed once the dialog has closed and its folder is taken.
+                Viewer.WaitFor(() => viewer.Get(() => !Application.OpenForms.OfType<FolderSelectDialog>().Any()));
 
                 Click(viewer, "btnNext");
                 viewer.WaitForQueue();
