@@ -1,0 +1,171 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using VisionRemocon;
+using Xunit;
+
+namespace Tests.VisionRemoconTests
+{
+    /// <summary>
+    /// VisionRemocon's main form, made and run as Program runs it, on a thread of its own, with the
+    /// program's singletons and its last-file registry value cleared first; files go to a temp folder.
+    /// </summary>
+    internal sealed class Remocon : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>The key the program reads its last settings file from (AppDefCVX).</summary>
+        public const string RegistryKey = @"SOFTWARE\KEYENCE\CV-H1X\CV-X100 Series Terminal-Software";
+
+        public readonly string Folder;
+        private volatile MainScreenForm _form;
+        private readonly Thread _thread;
+
+        public Remocon(params string[] args)
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "remocon-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            Assembly program = typeof(MainScreenForm).Assembly;
+            foreach (string name in new[] { "ControllerManager.ctlmng", "VRSettingFile.vrsetting", "LogViewFormManager._LogViewManager",
+                "RemoteFileOperate.remoteFileOperate", "ScreenShowChangeView.screenShowChangeView", "AddControllerFormModel.addContModel", "KeyInfoModel._keyInfoModel" })
+            {
+                string[] parts = name.Split('.');
+                program.GetType("VisionRemocon." + parts[0]).GetField(parts[1], Any).SetValue(null, null);
+            }
+            Registry.CurrentUser.DeleteSubKeyTree(RegistryKey, false);
+            _thread = new Thread(() =>
+            {
+                MainScreenForm form = new MainScreenForm(args);
+                form.Shown += (s, e) => _form = form;
+                Application.Run(form);
+            });
+            _thread.SetApartmentState(ApartmentState.STA);
+            _thread.Start();
+            WaitFor(() => _form != null);
+        }
+
+        public MainScreenForm Form
+        {
+            get { return _form; }
+        }
+
+        public ControllerManager Manager
+        {
+            get { return ControllerManager.getInstance(); }
+        }
+
+        /// <summary>The texts of the system view's top nodes.</summary>
+        public string[] Nodes()
+        {
+            return Get(() => Control<TreeView>("systemView").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+        }
+
+        public bool Enabled(string item)
+        {
+            return Get(() => Control<ToolStripItem>(item).Enabled);
+        }
+
+        public void Do(Action action)
+        {
+            _form.Invoke(action);
+        }
+
+        public T Get<T>(Func<T> func)
+        {
+            return (T)_form.Invoke(func);
+        }
+
+        public T Control<T>(string name)
+        {
+            return Field<T>(_form, name);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        /// <summary>Clicks a menu item or tool button of the main form, queued on its thread.</summary>
+        public void Click(string item)
+        {
+            ToolStripItem target = Control<ToolStripItem>(item);
+            _form.BeginInvoke((MethodInvoker)(() => target.PerformClick()));
+        }
+
+        /// <summary>Waits for a form of the type to open, on any thread, and returns it.</summary>
+        public static T Opened<T>() where T : Form
+        {
+            T form = null;
+            WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null);
+            return form;
+        }
+
+        /// <summary>Waits for a message box, answers it and returns its text.</summary>
+        public static string Answer(DialogResult answer)
+        {
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null);
+            string text = Field<string>(box, "msgbox_text");
+            box.Invoke((MethodInvoker)(() => box.DialogResult = answer));
+            return text;
+        }
+
+        /// <summary>Waits until done, answering OK to every message box meanwhile; returns their texts.</summary>
+        public string AnswerUntil(Func<bool> done)
+        {
+            string texts = "";
+            WaitFor(() =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (box != null)
+                {
+                    texts += Field<string>(box, "msgbox_text") + "\n";
+                    box.Invoke((MethodInvoker)(() => box.DialogResult = DialogResult.OK));
+                    WaitFor(() => !box.Visible);
+                }
+                return done();
+            });
+            return texts;
+        }
+
+        public static void WaitFor(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 20000, "timed out");
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Ends the program without its closing handler, whose last step ends the whole process
+        /// (under Mono, Process.CloseMainWindow terminates it): disconnects as that handler does and
+        /// closes the form.
+        /// </summary>
+        public void Close()
+        {
+            _form.BeginInvoke((MethodInvoker)(() =>
+            {
+                _form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), _form, "MainScreenForm_FormClosing");
+                Manager.disconnectService();
+                _form.Close();
+            }));
+            AnswerUntil(() => _thread.Join(50));
+        }
+
+        public void Dispose()
+        {
+            if (_thread.IsAlive)
+            {
+                Close();
+            }
+            Directory.Delete(Folder, true);
+        }
+    }
+}
