@@ -21,6 +21,8 @@ namespace Tests.VisionRemoconTests
         {
             remocon.Click("ddItemSettingAddCont");
             AddControllerForm dialog = Remocon.Opened<AddControllerForm>();
+            // The dialog's Load ends by marking it open.
+            Remocon.WaitFor(() => remocon.Manager.getAddControllerFormState());
             string[] bytes = address.Split('.');
             dialog.Invoke((MethodInvoker)(() =>
             {
@@ -31,7 +33,8 @@ namespace Tests.VisionRemoconTests
                 }
                 Remocon.Field<Button>(dialog, "btnOK").PerformClick();
             }));
-            return remocon.AnswerUntil(() => !dialog.Visible);
+            // The dialog's caller updates the buttons and then clears the flag that it is open.
+            return remocon.AnswerUntil(() => !dialog.Visible && !Remocon.Field<bool>(remocon.Form, "_isAddControllerForm"));
         }
 
         [Fact]
