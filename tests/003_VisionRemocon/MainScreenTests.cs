@@ -42,7 +42,7 @@ namespace Tests.VisionRemoconTests
         {
             using (Remocon remocon = new Remocon())
             {
-                Assert.Equal("CV-X Series Terminal-Software Ver.4.0 - New", remocon.Get(() => remocon.Form.Text));
+                Assert.EndsWith(" Ver.4.0 - New", remocon.Get(() => remocon.Form.Text));
                 Assert.Empty(remocon.Control<TreeView>("systemView").Nodes);
                 Assert.True(remocon.Get(() => remocon.Control<ToolStripItem>("toolBarBtnAddCont").Enabled));
                 Assert.False(remocon.Get(() => remocon.Control<ToolStripItem>("toolBarBtnConnect").Enabled));

@@ -20,7 +20,15 @@ namespace Tests.VisionRemoconTests
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         /// <summary>The key the program reads its last settings file from (AppDefCVX).</summary>
-        public const string RegistryKey = @"SOFTWARE\KEYENCE\CV-H1X\CV-X100 Series Terminal-Software";
+        /// <summary>The key the program reads its last file from, as its application definition names it.</summary>
+        public static string RegistryKey
+        {
+            get
+            {
+                object defs = typeof(MainScreenForm).Assembly.GetType("VisionRemocon.Program").GetMethod("GetDefs").Invoke(null, null);
+                return (string)defs.GetType().GetMethod("GetRegistryKeyX100").Invoke(defs, null);
+            }
+        }
 
         public readonly string Folder;
         private volatile MainScreenForm _form;
