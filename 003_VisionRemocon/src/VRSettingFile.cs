@@ -1418,7 +1418,7 @@ namespace VisionRemocon
                 settings.IndentChars = ("     ");
 
                 //Check space of HD
-                long lHDSpace = getDriveFreeSpace(strFilePath.Substring(0, strFilePath.IndexOf("\\")));
+                long lHDSpace = getDriveFreeSpace(Path.GetPathRoot(strFilePath));
 
                 //重要の為
                 if (lHDSpace <= Properties.Settings.Default.DISK_SPACE_200KB)
