@@ -144,6 +144,27 @@ namespace Tests.UnmngdMemTests
         }
 
         [Fact]
+        public void LargeLockableArrayKeepsItsValuesInATempFileBetweenLocks()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "VK_Analyzer");
+            string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            int[] values = Enumerable.Range(0, LockableArrayUtility.MAX_MEMORY_SIZE).Select(i => i * 3 - 5).ToArray();
+            ILockableIntArray lockable = LockableArrayUtility.CreateIntArray(values.Length);
+            string[] files = Directory.GetFiles(folder).Except(before).ToArray();
+            Assert.NotEmpty(files);
+
+            Int_Array array = lockable.Lock(LockMode.READWRITE);
+            for (int i = 0; i < values.Length; i++) array[i] = values[i];
+            lockable.Unlock(ref array);
+            Int_Array again = lockable.Lock(LockMode.READ);
+            Assert.Equal(values, (int[])again.ToManagedArray());
+            lockable.Unlock(ref again);
+
+            lockable.Dispose();
+            Assert.DoesNotContain(files, File.Exists);
+        }
+
+        [Fact]
         public void IntArrayAllocatesThroughTheCallersAllocator()
         {
             var allocator = new CountingAllocator();
