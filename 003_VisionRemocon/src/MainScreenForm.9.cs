@@ -39,7 +39,8 @@ namespace VisionRemocon
         /// <summary>
         /// Start-up: reads the settings file named on the command line, or the last one from the
         /// registry (auto-connect and auto-logging included), and builds the screen from it in the
-        /// same order as File - Open.
+        /// same order as File - Open. Started from VisionEditor, it also opens the boot file's
+        /// controller: registered, connected and shown in its remote desktop view.
         /// </summary>
         private void MainScreenForm_Load(object sender, EventArgs e)
         {
@@ -59,12 +60,21 @@ namespace VisionRemocon
                     MessageOutputCommon.MessageOut("MSG_MAIN_106", "W");
                 }
 
+                // Started from VisionEditor: its boot file's controller is registered and connected
+                // before the screen is built from the controller list.
+                int intVEBootListNo = _bVEboot ? connectVEBootController() : -1;
+
                 this.cmbBoxMagnification.SelectedIndex = INDEX_CMB_MAGNIFICATION_100;
                 this.cmbBoxMagnification.Text = AppendPercent(Settings.Default.DEFAULT_RDT_SCREENSIZE);
 
                 setMenuItemConsoleLockedState(true);
                 initializeToolBarIcon();
                 initialController();
+                // Building the screen closes the windows it doesn't restore; the view opens after.
+                if (intVEBootListNo > -1)
+                {
+                    createRDTView(intVEBootListNo);
+                }
                 setMainTitle();
                 initializeShown();
                 setMainForm();

@@ -737,6 +737,30 @@ namespace VisionRemocon
             return _bVEboot;
         }
 
+        /// <summary>
+        /// Searches the boot file's controller as Add controller does (USB, or Ethernet at its
+        /// address), registers what answers and connects it. Returns its list number, or -1 when
+        /// nothing answered; the search has then shown its message.
+        /// </summary>
+        private int connectVEBootController()
+        {
+            if (_strVEBootIP.IndexOf(VisionRemocon.Properties.Settings.Default.VE_USB) != -1)
+            {
+                _controllerManager.findUSB();
+            }
+            else
+            {
+                _controllerManager.findControlEthernet(_strVEBootIP);
+            }
+            int intSystemId = _controllerManager.addFindController(VisionRemocon.Properties.Settings.Default.STATE_BOOT);
+            if (intSystemId == -1)
+            {
+                return -1;
+            }
+            _controllerManager.connectSession(intSystemId);
+            return getControllerListNo(_controllerManager.getControllerInstance(intSystemId).getAddressName());
+        }
+
         private string getXGRdt_BootFile_IPAddress(string strIP)
         {
             Logger.writeLog_For_FormShow("  MainScreenForm : getXGRdt_BootFile_IPAddress : 開始");

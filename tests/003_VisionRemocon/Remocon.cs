@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -55,6 +56,23 @@ namespace Tests.VisionRemoconTests
             _thread.SetApartmentState(ApartmentState.STA);
             _thread.Start();
             WaitFor(() => _form != null);
+        }
+
+        /// <summary>
+        /// Writes the editor's boot file (xgrdt.dat, section [VisionRemocon], the lines given) into a new
+        /// folder and returns the folder. The program reads the file from its VE_BOOT_FILEPATH setting
+        /// below the common application data, which Mono fixes at /usr/share (no variable moves it), so
+        /// the setting is pointed from there to this folder.
+        /// </summary>
+        public static string BootFile(params string[] lines)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "remocon-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllLines(Path.Combine(folder, "xgrdt.dat"), new[] { "[VisionRemocon]" }.Concat(lines));
+            string common = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            SettingsBase settings = (SettingsBase)typeof(MainScreenForm).Assembly.GetType("VisionRemocon.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["VE_BOOT_FILEPATH"] = string.Concat(common.Split('/').Skip(1).Select(s => @"\..")) + folder.Replace('/', '\\');
+            return folder;
         }
 
         public MainScreenForm Form
