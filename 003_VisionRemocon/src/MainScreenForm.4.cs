@@ -825,29 +825,9 @@ namespace VisionRemocon
             int intOrder = -1;
             try
             {
-                // 0 and 2 are the Win32 GetWindow commands for the first and the next sibling
-                // window. Walking from the first sibling lists the siblings from top to bottom.
-                IntPtr hLowerWindow = MainScreenForm.GetWindow(form.Handle, 0); // 指定のウインドウと同じ階層の最前面のウインドウを取得
-                List<IntPtr> listWindow = new List<IntPtr>(); //子画面ウインドウのリスト
-
-                // Stops at a zero handle, which marks the end of the sibling chain.
-                while (int.Parse(hLowerWindow.ToString()) != 0) //子画面ウインドウがなくなるまで
-                {
-                    listWindow.Add(hLowerWindow); //リストに一時保存
-
-                    // 次の子画面ウインドウを取得
-                    hLowerWindow = MainScreenForm.GetWindow(hLowerWindow, 2);
-                }
-                for (int i = 0; i < listWindow.Count; i++)
-                {
-                    if (form.Handle == listWindow[i]) //一致したら
-                    {
-                        // 0 means topmost. -1 is returned when the form is not found or the walk
-                        // throws.
-                        intOrder = i; //子画面ウインドウの順番を返す
-                        break;
-                    }
-                }
+                // The MDI client keeps its child windows front-most first, so the form's index
+                // among them is its order: 0 means topmost, -1 that the form is not found there.
+                intOrder = form.Parent.Controls.GetChildIndex(form, false); // 子画面ウインドウの順番を返す
             }
             catch (Exception e)
             {

@@ -97,6 +97,7 @@ namespace VisionRemocon
             foreach (System.Windows.Forms.Form df in _mainForm.MdiChildren)
             {
                 df.Close();
+                df.Dispose();
                 this.progressBar.Value = j;
                 j++;
             }
@@ -162,6 +163,7 @@ namespace VisionRemocon
                     if (_mainForm.getOpenedRDTViewForm(controllerNo) != null)
                     {
                         RdtMdiForm = _mainForm.getOpenedRDTViewForm(controllerNo);
+                        RdtMdiForm.Location = new Point(viewPosition.getLocationX(), viewPosition.getLocationY());
                     }
                     else
                     {
