@@ -521,7 +521,7 @@ internal sealed unsafe class SimulatedController
         return (int)JalderiaStatus.JALDERIA_SUCCESS;
     }
 
-    /// <summary>Starts or stops sending the screen at every trigger, or (null) sends it once.</summary>
+    /// <summary>Starts sending the screen at once and at every trigger, stops it, or (null) sends it once.</summary>
     internal int DesktopSend(int systemId, bool? continuous)
     {
         lock (gate)
@@ -538,6 +538,9 @@ internal sealed unsafe class SimulatedController
             if (continuous.HasValue)
             {
                 s.continuous = continuous.Value;
+            }
+            if (continuous == false)
+            {
                 return (int)JalderiaStatus.JALDERIA_SUCCESS;
             }
         }

@@ -105,6 +105,17 @@ namespace Tests.VisionRemoconTests
             _form.BeginInvoke((MethodInvoker)(() => target.PerformClick()));
         }
 
+        /// <summary>Connects the first controller of the system view and opens its remote desktop from the view's context menu.</summary>
+        public RDTViewForm OpenRemoteDesktop()
+        {
+            Click("toolBarBtnConnect");
+            WaitFor(() => Enabled("toolBarBtnDisconnect"));
+            TreeView tree = Control<TreeView>("systemView");
+            Do(() => tree.SelectedNode = tree.Nodes[0]);
+            Click("menuItemRDT");
+            return Opened<RDTViewForm>();
+        }
+
         /// <summary>Waits for a form of the type to open, on any thread, and returns it.</summary>
         public static T Opened<T>() where T : Form
         {
