@@ -76,6 +76,7 @@ namespace VisionRemocon
             this.pictBoxRDT.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictBoxRDT_MouseMove);
             this.pictBoxRDT.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictBoxRDT_MouseUp);
             this.pictBoxRDT.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.pictBoxRDT_PreviewKeyDown);
+            this.pictBoxRDT.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RDTViewForm_KeyDown);
             // 
             // panelForAutoScroll
             // 

@@ -2044,7 +2044,46 @@ namespace VisionRemocon
         /// <param name="e"></param>
         private void RDTViewForm_KeyDown(object sender, KeyEventArgs e)
         {
+            try
+            {
+                if (isMouseEnabled() == false)
+                {
+                    return;
+                }
 
+                ControllerModel controllerModel = _controllerManager.getController(getControllerListNo(this.Tag.ToString()));
+                Int32 systemId = controllerModel.getSystemId();
+                ConsoleModel consoleModel = controllerModel.getConsole();
+                VapiStatus status;
+
+                // The arrows go to the console's arrow keys; another key goes to the console key
+                // its keyboard assignment names, and a key without one is not sent.
+                switch (e.KeyCode)
+                {
+                    case Keys.Up:
+                        consoleModel.keyUp(systemId, 1, VapiConsoleKeyCode.SUB_KEY_NONE, out status);
+                        break;
+                    case Keys.Down:
+                        consoleModel.keyDown(systemId, 1, VapiConsoleKeyCode.SUB_KEY_NONE, out status);
+                        break;
+                    case Keys.Left:
+                        consoleModel.keyLeft(systemId, 1, VapiConsoleKeyCode.SUB_KEY_NONE, out status);
+                        break;
+                    case Keys.Right:
+                        consoleModel.keyRight(systemId, 1, VapiConsoleKeyCode.SUB_KEY_NONE, out status);
+                        break;
+                    default:
+                        int consoleNo = KeyInfoModel.getInstance().getConsoleSelectedNo(e.KeyCode);
+                        if (consoleNo >= 0)
+                        {
+                            consoleModel.btnConsoleKey(systemId, (VapiConsoleKeyCode)consoleNo, VapiConsoleKeyCode.SUB_KEY_NONE, 1);
+                        }
+                        break;
+                }
+            }
+            catch
+            {
+            }
         }
 
         private bool isDragAvailableButton(MouseEventArgs mouseEvent)

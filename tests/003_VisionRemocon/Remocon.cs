@@ -116,6 +116,12 @@ namespace Tests.VisionRemoconTests
             return Opened<RDTViewForm>();
         }
 
+        /// <summary>Presses a key on a control: raises its key-down event on the control's thread.</summary>
+        public static void Press(Control control, Keys key)
+        {
+            control.Invoke((MethodInvoker)(() => typeof(Control).GetMethod("OnKeyDown", Any).Invoke(control, new object[] { new KeyEventArgs(key) })));
+        }
+
         /// <summary>Waits for a form of the type to open, on any thread, and returns it.</summary>
         public static T Opened<T>() where T : Form
         {
