@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using SoldeMex.JalderiaChart;
 using SoldeMex.JalderiaOverlay;
@@ -49,6 +50,23 @@ namespace Tests.SoldeMexTests
             }
         }
 
+        private static Bitmap Draw(JalderiaChart chart)
+        {
+            var bitmap = new Bitmap(chart.Width, chart.Height);
+            chart.DrawToBitmap(bitmap, new Rectangle(Point.Empty, chart.Size));
+            return bitmap;
+        }
+
+        private static List<Point> Changes(Bitmap before, Bitmap after, Rectangle area)
+        {
+            var changes = new List<Point>();
+            for (int x = area.Left; x < area.Right; x++)
+                for (int y = area.Top; y < area.Bottom; y++)
+                    if (before.GetPixel(x, y).ToArgb() != after.GetPixel(x, y).ToArgb())
+                        changes.Add(new Point(x, y));
+            return changes;
+        }
+
         [Fact]
         public void TwoVisibleSeriesAreDrawnInTheirPensInsideTheFrame()
         {
@@ -63,6 +81,54 @@ namespace Tests.SoldeMexTests
                 chart.GetXeChartData("ramp").Visible = false;
                 Assert.True(CountPixels(chart, Color.Red) > 100);
                 Assert.Equal(0, CountPixels(chart, Color.Blue));
+            }
+        }
+
+        [Fact]
+        public void ScaleLabelsStandBelowAndBesideTheFrame()
+        {
+            using (var chart = MakeChart())
+            {
+                JalderiaChartScale scale = chart.GetJalderiaChartScale("mm");
+                using (Bitmap labelled = Draw(chart))
+                {
+                    Rectangle frame = chart.Frame.ViewRectangle;
+                    scale.XScale.ScaleLabelPosition = ScaleLabelPosition.None;
+                    scale.YScale.ScaleLabelPosition = ScaleLabelPosition.None;
+                    using (Bitmap unlabelled = Draw(chart))
+                    {
+                        var below = new Rectangle(frame.Left, frame.Bottom, chart.Width - frame.Left, chart.Height - frame.Bottom);
+                        var beside = new Rectangle(0, 0, frame.Left, chart.Height);
+                        Assert.True(Changes(labelled, unlabelled, below).Count > 20);
+                        Assert.True(Changes(labelled, unlabelled, beside).Count > 20);
+                        Assert.Empty(Changes(labelled, unlabelled, frame));
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void UnitStyleLastPutsTheUnitOnTheLastLabelOnly()
+        {
+            using (var chart = MakeChart())
+            {
+                JalderiaChartScale scale = chart.GetJalderiaChartScale("mm");
+                scale.YScale.SetShowMinMax(-6, 6);
+                scale.YScale.AutoScaleStep = false;
+                scale.YScale.ScaleStep = 2.5;
+                scale.YScale.UnitLabel = "mm";
+                using (Bitmap none = Draw(chart))
+                {
+                    Rectangle frame = chart.Frame.ViewRectangle;
+                    scale.YScale.UnitStyle = UnitStyle.Last;
+                    using (Bitmap last = Draw(chart))
+                    {
+                        // Of the labels -5, -2.5, 0, 2.5 and 5 left of the frame, only the top one changes.
+                        List<Point> changes = Changes(none, last, new Rectangle(0, 0, frame.Left, chart.Height));
+                        Assert.NotEmpty(changes);
+                        Assert.All(changes, p => Assert.True(p.Y < frame.Top + frame.Height * (6 - 2.5) / 12));
+                    }
+                }
             }
         }
 

@@ -6,8 +6,8 @@ using System.Drawing;
 namespace SoldeMex.JalderiaChart
 {
     /// <summary>
-    /// Draws the X-axis sub-ticks, ticks, grid lines and unit label, and fits the X range to the
-    /// data.
+    /// Draws the X-axis sub-ticks, ticks, grid lines, scale labels and unit label, and fits the X
+    /// range to the data.
     /// </summary>
     internal class XScaleDraw : ScaleDraw
     {
@@ -68,6 +68,23 @@ namespace SoldeMex.JalderiaChart
                 10,
                 scale.XScale.ScaleStyle
             );
+            // 目盛ラベルを描画
+            using (Brush drawText = JalderiaChart.TextFont.GetBrush())
+            {
+                try
+                {
+                    foreach (double position in scaleStepPoint)
+                    {
+                        // 表示範囲外の場合、処理を行わない
+                        if (position < scale.XScale.ShowMin || position > scale.XScale.ShowMax)
+                            continue;
+                        string label = GetScaleLabel(position, scale.XScale);
+                        SizeF labelSize = g.MeasureString(label, JalderiaChart.TextFont.Font);
+                        g.DrawString(label, JalderiaChart.TextFont.Font, drawText, GetXScaleLabelPosition(position, labelSize));
+                    }
+                }
+                catch (Exception) { }
+            }
             // 単位を描画
             DrawXUnit(g);
         }

@@ -6,8 +6,8 @@ using System.Drawing;
 namespace SoldeMex.JalderiaChart
 {
     /// <summary>
-    /// Draws the Y-axis sub-ticks, ticks, grid lines and unit label, and fits the Y range to the
-    /// data.
+    /// Draws the Y-axis sub-ticks, ticks, grid lines, scale labels and unit label, and fits the Y
+    /// range to the data.
     /// </summary>
     internal class YScaleDraw : ScaleDraw
     {
@@ -68,6 +68,23 @@ namespace SoldeMex.JalderiaChart
                 10,
                 scale.YScale.ScaleStyle
             );
+            // 目盛ラベルを描画
+            using (Brush drawText = JalderiaChart.TextFont.GetBrush())
+            {
+                try
+                {
+                    foreach (double position in scaleStepPoint)
+                    {
+                        // 表示範囲外の場合、処理を行わない
+                        if (position < scale.YScale.ShowMin || position > scale.YScale.ShowMax)
+                            continue;
+                        string label = GetScaleLabel(position, scale.YScale);
+                        SizeF labelSize = g.MeasureString(label, JalderiaChart.TextFont.Font);
+                        g.DrawString(label, JalderiaChart.TextFont.Font, drawText, GetYScaleLabelPosition(position, labelSize));
+                    }
+                }
+                catch (Exception) { }
+            }
             // 単位を描画
             DrawYUnit(g);
         }
