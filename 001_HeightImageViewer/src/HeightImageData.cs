@@ -543,6 +543,11 @@ namespace HeightImageViewer
 		float z = 1;
 
 		Keyence.V3D.Interop.CliUtil.GetMeasureRange(((Keyence.V3D.Interop.CliThreeDViewType)ViewType), out x, out y, out z);
+		if (z == 0)
+		{	// A view type whose height unit follows from the limits: their span over 32766 units.
+			z = (float)(RangeLimitHigh - RangeLimitLow);
+			zLength = z / 32766;
+		}
 
 		// Step and limits are in table units: zLength 0.001 gives a step of 500, and z = 10 gives
 		// maxRange 5000, which is ±5 mm.
@@ -648,6 +653,10 @@ namespace HeightImageViewer
 		float tmpY = 1;
 		float tmpZ = 1;
 		Keyence.V3D.Interop.CliUtil.GetMeasureRange(((Keyence.V3D.Interop.CliThreeDViewType)ViewType), out tmpX, out tmpY, out tmpZ);
+		if (tmpZ == 0)
+		{	// A view type whose height unit follows from the limits measures their span.
+			tmpZ = (float)(RangeLimitHigh - RangeLimitLow);
+		}
 		int maxRange = (int)(tmpZ * SCALE / 2.0f);
 		table.PaletteRangeMax = maxRange;
 		table.PaletteRangeMin = -maxRange;

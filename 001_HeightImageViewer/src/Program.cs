@@ -65,7 +65,8 @@ namespace HeightImageViewer
                 var localeUIStr = String.Empty;
 
                 // An unknown culture name throws here and ends the loop, so any later arguments
-                // are ignored and the defaults stay for options not yet read.
+                // are ignored and the defaults stay for options not yet read. Its name is not kept,
+                // so MainForm does not look it up again.
                 try
                 {
                     foreach (var arg in args)
@@ -73,16 +74,16 @@ namespace HeightImageViewer
                         if (_localeReg.IsMatch(arg))
                         {
                             Match match = _localeReg.Match(arg);
+                            var locale = CultureInfo.GetCultureInfo(match.Groups[@"locale"].Value);
                             localeStr = match.Groups[@"locale"].Value;
-                            var locale = CultureInfo.GetCultureInfo(localeStr);
                             Thread.CurrentThread.CurrentCulture = locale;
                         }
 
                         if (_localeUIReg.IsMatch(arg))
                         {
                             Match match = _localeUIReg.Match(arg);
+                            var localeUI = CultureInfo.GetCultureInfo(match.Groups[@"localeUI"].Value);
                             localeUIStr = match.Groups[@"localeUI"].Value;
-                            var localeUI = CultureInfo.GetCultureInfo(localeUIStr);
                             Thread.CurrentThread.CurrentUICulture = localeUI;
                         }
                         

@@ -63,6 +63,28 @@ namespace Tests.HeightImageViewerTests
         }
 
         [Fact]
+        public void RangeButtonsFollowTheLimitsOfAViewTypeThatHasNoFixedUnit()
+        {
+            using (Viewer viewer = new Viewer())
+            {
+                viewer.Run("OpenMultiFile:Height:" + Viewer.CommandPath(viewer.WriteHeightImage("a.bmp", 16, 12, Ramp)) + "/ViewType:2:4.5:-4.5/");
+
+                // The limits span ±4.5 mm over 32766 units, so a zoom step of 500 units is 137 µm.
+                Click(viewer, "btnRangeZoomOut");
+                Assert.Equal(4500, viewer.Heights.PaletteRangeMax);
+                Assert.Equal(-4500, viewer.Heights.PaletteRangeMin);
+
+                Click(viewer, "btnRangeZoomIn");
+                Assert.Equal(4363, viewer.Heights.PaletteRangeMax);
+                Assert.Equal(-4363, viewer.Heights.PaletteRangeMin);
+
+                Click(viewer, "btnRangeReset");
+                Assert.Equal(4500, viewer.Heights.PaletteRangeMax);
+                Assert.Equal(-4500, viewer.Heights.PaletteRangeMin);
+            }
+        }
+
+        [Fact]
         public void PaletteBoxRecoloursTheView()
         {
             using (Viewer viewer = new Viewer())
@@ -231,15 +253,23 @@ namespace Tests.HeightImageViewerTests
         [Fact]
         public void OwnerOptionChoosesTheViewOnlyOrTheFileOpenMode()
         {
-            Assert.False(StartProgram("/owner:VisionEditor"));
-            Assert.True(StartProgram("/owner:VisionTerminal"));
+            Assert.False(StartProgram<bool>("toolStrip", "", "/owner:VisionEditor"));
+            Assert.True(StartProgram<bool>("toolStrip", "", "/owner:VisionTerminal"));
+        }
+
+        [Fact]
+        public void AnUnknownLocaleLeavesTheCommandReaderRunning()
+        {
+            Assert.Equal(3, StartProgram<int>("palette", "SetPalette:3/true", "/owner:VisionEditor", "/locale:xx-XX"));
         }
 
         /// <summary>
-        /// Runs 3DViewer.exe with one argument in a domain of its own, as its own entry assembly, and
-        /// says whether its main form shows the tool strip; then closes the form.
+        /// Runs 3DViewer.exe with its arguments and lines on standard input in a domain of its own, as
+        /// its own entry assembly, and once the lines have run gives what its main form shows under
+        /// the key (toolStrip: whether the tool strip shows; palette: the palette box); then closes
+        /// the form.
         /// </summary>
-        private static bool StartProgram(string argument)
+        private static T StartProgram<T>(string key, string input, params string[] arguments)
         {
             // The test run may load copies; the program is started from where the build put it.
             string exe = new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath;
@@ -247,17 +277,26 @@ namespace Tests.HeightImageViewerTests
             try
             {
                 domain.DoCallBack(Viewer.Prepare);
-                Thread thread = new Thread(() => domain.ExecuteAssembly(exe, new[] { argument }));
+                // A line that matches no command follows: once it is taken, the lines before it have run.
+                domain.SetData("input", input + "\n-\n");
+                domain.DoCallBack(() => Console.SetIn(new StringReader((string)AppDomain.CurrentDomain.GetData("input"))));
+                Thread thread = new Thread(() => domain.ExecuteAssembly(exe, arguments));
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
-                Viewer.WaitFor(() =>
+                try
                 {
-                    domain.DoCallBack(LookAtMainForm);
-                    return domain.GetData("toolStrip") != null;
-                });
-                domain.DoCallBack(CloseMainForm);
-                Assert.True(thread.Join(30000));
-                return (bool)domain.GetData("toolStrip");
+                    Viewer.WaitFor(() =>
+                    {
+                        domain.DoCallBack(LookAtMainForm);
+                        return domain.GetData("toolStrip") != null;
+                    });
+                }
+                finally
+                {
+                    domain.DoCallBack(CloseMainForm);
+                    Assert.True(thread.Join(30000));
+                }
+                return (T)domain.GetData(key);
             }
             finally
             {
@@ -268,8 +307,10 @@ namespace Tests.HeightImageViewerTests
         private static void LookAtMainForm()
         {
             MainForm form = Application.OpenForms.OfType<MainForm>().FirstOrDefault();
-            if (form != null && Viewer.Field<object>(form, "_IAx3dViewer") != null)
+            if (form != null && Viewer.Field<object>(form, "_IAx3dViewer") != null && Console.In.Peek() == -1
+                && Viewer.Field<System.Collections.ICollection>(form, "_commandQueue").Count == 0)
             {
+                AppDomain.CurrentDomain.SetData("palette", form.CurrentColorPalette);
                 AppDomain.CurrentDomain.SetData("toolStrip", (bool)form.Invoke(new Func<bool>(() => Viewer.Field<ToolStrip>(form, "toolStrip1").Visible)));
             }
         }
