@@ -500,10 +500,7 @@ namespace VisionRemocon
 
             // Setting absolute path
             // Absolute path ofQualiaObserver Coexist
-            string filePath = string.Format("{0}\\{1}\\{2}",
-                installPath,
-                THREED_VIEWER_DIR,
-                THREED_VIEWER_FILE_NAME);
+            string filePath = Path.Combine(installPath, THREED_VIEWER_DIR, THREED_VIEWER_FILE_NAME);
 
             // Culture for starting 3D Viewer
             string culture = System.Globalization.CultureInfo.CurrentCulture.Name;

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -33,6 +34,26 @@ namespace Tests.VisionRemoconTests
         public readonly string Folder;
         private volatile MainScreenForm _form;
         private readonly Thread _thread;
+
+        /// <summary>
+        /// Mono takes its machine registry (HKLM) from MONO_REGISTRY_PATH once, at a process's first
+        /// registry use, which is the first Remocon here: HKLM values the tests write go to a folder of
+        /// theirs. The current user's registry, which the program and the other tests use, stays apart.
+        /// </summary>
+        static Remocon()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "remocon-registry-" + Guid.NewGuid().ToString("N")));
+        }
+
+        /// <summary>The HKLM key the program reads its install path from, as its application definition names it.</summary>
+        public static string InstallKey
+        {
+            get
+            {
+                object defs = typeof(MainScreenForm).Assembly.GetType("VisionRemocon.Program").GetMethod("GetDefs").Invoke(null, null);
+                return (string)defs.GetType().GetMethod("GetRegistorySubKey").Invoke(defs, new object[] { MainScreenForm.COEXIST_VERSION });
+            }
+        }
 
         public Remocon(params string[] args)
         {
@@ -139,6 +160,33 @@ namespace Tests.VisionRemoconTests
                 return done();
             });
             return texts;
+        }
+
+        [DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libX11.so.6")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")] private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out uint count);
+        [DllImport("libX11.so.6")] private static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
+        [DllImport("libX11.so.6")] private static extern int XFree(IntPtr data);
+
+        /// <summary>The names of the top-level windows on the X display, whichever program made them.</summary>
+        public static string[] TopWindows()
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero), root, parent, children, name;
+            uint count;
+            XQueryTree(display, XDefaultRootWindow(display), out root, out parent, out children, out count);
+            string[] names = new string[count];
+            for (int i = 0; i < count; i++)
+            {
+                if (XFetchName(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), out name) != 0)
+                {
+                    names[i] = Marshal.PtrToStringAnsi(name);
+                    XFree(name);
+                }
+            }
+            XFree(children);
+            XCloseDisplay(display);
+            return names;
         }
 
         public static void WaitFor(Func<bool> done)
