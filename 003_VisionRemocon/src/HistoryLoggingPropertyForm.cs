@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using VisionRemocon.Properties;
 
@@ -71,7 +72,7 @@ namespace VisionRemocon
             {
                 rootDirectory = rootDirectory.Remove(rootDirectory.Length - 1);
             }
-            return rootDirectory + "\\" + objController.getAddressName();
+            return Path.Combine(rootDirectory, objController.getAddressName());
         }
 
         /// <summary>

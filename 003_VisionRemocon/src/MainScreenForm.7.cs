@@ -128,7 +128,7 @@ namespace VisionRemocon
                 if (logfilename != null && logfilename != "")
                 {
                     // ロギングファイル名からファイルパス
-                    filePath = logfilename.Substring(0, logfilename.LastIndexOf("\\"));
+                    filePath = Path.GetDirectoryName(logfilename);
                 }
 
                 // フォルダを開く
@@ -194,10 +194,10 @@ namespace VisionRemocon
                 string filePath = "";
 
                 // ロギングファイルパスが未設定の場合は処理終了
-                if (logfilename != null && logfilename != "" && logfilename.IndexOf("\\") > -1)
+                if (logfilename != null && logfilename != "" && logfilename.IndexOf(Path.DirectorySeparatorChar) > -1)
                 {
                     // ロギングファイル名からファイルパス
-                    filePath = logfilename.Substring(0, logfilename.LastIndexOf("\\"));
+                    filePath = Path.GetDirectoryName(logfilename);
                 }
 
                 // フォルダを開く

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -126,6 +127,20 @@ namespace Tests.VisionRemoconTests
             _form.BeginInvoke((MethodInvoker)(() => target.PerformClick()));
         }
 
+        /// <summary>Selects a node of the system view and double-clicks it; answers OK to the message boxes meanwhile and returns their texts.</summary>
+        public string DoubleClick(TreeNode node)
+        {
+            bool done = false;
+            TreeView tree = Control<TreeView>("systemView");
+            _form.BeginInvoke((MethodInvoker)(() =>
+            {
+                tree.SelectedNode = node;
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", Any).Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                done = true;
+            }));
+            return AnswerUntil(() => done);
+        }
+
         /// <summary>Waits for a form of the type to open, on any thread, and returns it.</summary>
         public static T Opened<T>() where T : Form
         {
@@ -206,6 +221,11 @@ namespace Tests.VisionRemoconTests
         /// </summary>
         public void Close()
         {
+            // The log nodes' one-second bold flashes end by invoking on the form: they run out first.
+            foreach (Thread flash in Get(() => Field<Hashtable>(_form, "_ThreadHashTable").Values.Cast<Thread>().Concat(Field<Hashtable>(_form, "_ThreadHashTableHistory").Values.Cast<Thread>()).ToArray()))
+            {
+                flash.Join();
+            }
             _form.BeginInvoke((MethodInvoker)(() =>
             {
                 _form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), _form, "MainScreenForm_FormClosing");
