@@ -128,7 +128,7 @@ namespace VisionRemocon
                 if (logfilename != null && logfilename != "")
                 {
                     // ロギングファイル名からファイルパス
-                    filePath = logfilename.Substring(0, logfilename.LastIndexOf("\\"));
+                    filePath = Path.GetDirectoryName(logfilename);
                 }
 
                 // フォルダを開く
@@ -194,10 +194,10 @@ namespace VisionRemocon
                 string filePath = "";
 
                 // ロギングファイルパスが未設定の場合は処理終了
-                if (logfilename != null && logfilename != "" && logfilename.IndexOf("\\") > -1)
+                if (logfilename != null && logfilename != "" && logfilename.IndexOf(Path.DirectorySeparatorChar) > -1)
                 {
                     // ロギングファイル名からファイルパス
-                    filePath = logfilename.Substring(0, logfilename.LastIndexOf("\\"));
+                    filePath = Path.GetDirectoryName(logfilename);
                 }
 
                 // フォルダを開く
@@ -500,10 +500,7 @@ namespace VisionRemocon
 
             // Setting absolute path
             // Absolute path ofQualiaObserver Coexist
-            string filePath = string.Format("{0}\\{1}\\{2}",
-                installPath,
-                THREED_VIEWER_DIR,
-                THREED_VIEWER_FILE_NAME);
+            string filePath = Path.Combine(installPath, THREED_VIEWER_DIR, THREED_VIEWER_FILE_NAME);
 
             // Culture for starting 3D Viewer
             string culture = System.Globalization.CultureInfo.CurrentCulture.Name;

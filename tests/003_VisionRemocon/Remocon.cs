@@ -1,9 +1,11 @@
 using System;
+using System.Collections;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -34,6 +36,26 @@ namespace Tests.VisionRemoconTests
         public readonly string Folder;
         private volatile MainScreenForm _form;
         private readonly Thread _thread;
+
+        /// <summary>
+        /// Mono takes its machine registry (HKLM) from MONO_REGISTRY_PATH once, at a process's first
+        /// registry use, which is the first Remocon here: HKLM values the tests write go to a folder of
+        /// theirs. The current user's registry, which the program and the other tests use, stays apart.
+        /// </summary>
+        static Remocon()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "remocon-registry-" + Guid.NewGuid().ToString("N")));
+        }
+
+        /// <summary>The HKLM key the program reads its install path from, as its application definition names it.</summary>
+        public static string InstallKey
+        {
+            get
+            {
+                object defs = typeof(MainScreenForm).Assembly.GetType("VisionRemocon.Program").GetMethod("GetDefs").Invoke(null, null);
+                return (string)defs.GetType().GetMethod("GetRegistorySubKey").Invoke(defs, new object[] { MainScreenForm.COEXIST_VERSION });
+            }
+        }
 
         public Remocon(params string[] args)
         {
@@ -140,6 +162,20 @@ namespace Tests.VisionRemoconTests
             control.Invoke((MethodInvoker)(() => typeof(Control).GetMethod("OnKeyDown", Any).Invoke(control, new object[] { new KeyEventArgs(key) })));
         }
 
+        /// <summary>Selects a node of the system view and double-clicks it; answers OK to the message boxes meanwhile and returns their texts.</summary>
+        public string DoubleClick(TreeNode node)
+        {
+            bool done = false;
+            TreeView tree = Control<TreeView>("systemView");
+            _form.BeginInvoke((MethodInvoker)(() =>
+            {
+                tree.SelectedNode = node;
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", Any).Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                done = true;
+            }));
+            return AnswerUntil(() => done);
+        }
+
         /// <summary>Waits for a form of the type to open, on any thread, and returns it.</summary>
         public static T Opened<T>() where T : Form
         {
@@ -176,6 +212,33 @@ namespace Tests.VisionRemoconTests
             return texts;
         }
 
+        [DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libX11.so.6")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")] private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out uint count);
+        [DllImport("libX11.so.6")] private static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
+        [DllImport("libX11.so.6")] private static extern int XFree(IntPtr data);
+
+        /// <summary>The names of the top-level windows on the X display, whichever program made them.</summary>
+        public static string[] TopWindows()
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero), root, parent, children, name;
+            uint count;
+            XQueryTree(display, XDefaultRootWindow(display), out root, out parent, out children, out count);
+            string[] names = new string[count];
+            for (int i = 0; i < count; i++)
+            {
+                if (XFetchName(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), out name) != 0)
+                {
+                    names[i] = Marshal.PtrToStringAnsi(name);
+                    XFree(name);
+                }
+            }
+            XFree(children);
+            XCloseDisplay(display);
+            return names;
+        }
+
         public static void WaitFor(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -193,6 +256,11 @@ namespace Tests.VisionRemoconTests
         /// </summary>
         public void Close()
         {
+            // The log nodes' one-second bold flashes end by invoking on the form: they run out first.
+            foreach (Thread flash in Get(() => Field<Hashtable>(_form, "_ThreadHashTable").Values.Cast<Thread>().Concat(Field<Hashtable>(_form, "_ThreadHashTableHistory").Values.Cast<Thread>()).ToArray()))
+            {
+                flash.Join();
+            }
             _form.BeginInvoke((MethodInvoker)(() =>
             {
                 _form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), _form, "MainScreenForm_FormClosing");
