@@ -925,7 +925,6 @@ namespace VisionRemocon
                     _controllerManager.disconnectService();
                     closeAllMDIWindow();
                     
-                    changeEnabled();
                     setMenuItemConsoleLockedState(true);
                     clearStartUpOrderAll();
 
@@ -968,6 +967,7 @@ namespace VisionRemocon
                     this._controllerManager.setStop(false);
 
                     setMainForm();
+                    changeEnabled();
                 }
             }
             catch (Exception ex)

@@ -461,7 +461,7 @@ namespace VisionRemocon
             {
                 RegistryKey regkey1;
                 // レジストリキーを開く
-                string key1 = Program.GetDefs().GetRegistryKeyX100();
+                string key1 = Program.GetDefs().GetRegistryKey();
                 regkey1 = Registry.CurrentUser.OpenSubKey(key1);
                 // キーが存在する値名を取得する
                 String[] subkeys = regkey1.GetValueNames();
@@ -537,17 +537,14 @@ namespace VisionRemocon
                 // the previous file.
                 if (strIniFilePath.Length > 0)
                 {
-                    RegistryKey regkey1;
-                    // The key written here comes from GetRegistryKey, while readRegistory reads
-                    // from GetRegistryKeyX100; the two must name the same key for a saved path to
-                    // be found on the next boot.
                     string key1 = Program.GetDefs().GetRegistryKey();
                     // CreateSubKey opens the key if it exists and creates it otherwise, so this
                     // never fails just because the key is absent.
-                    regkey1 = Registry.CurrentUser.CreateSubKey(key1);
-
-                    // "ApplicationSettingsFilepath"値から設定ファイル絶対パス設定
-                    regkey1.SetValue(Properties.Settings.Default.REGISTORY_KEY_NAME1, strIniFilePath);
+                    using (RegistryKey regkey1 = Registry.CurrentUser.CreateSubKey(key1))
+                    {
+                        // "ApplicationSettingsFilepath"値から設定ファイル絶対パス設定
+                        regkey1.SetValue(Properties.Settings.Default.REGISTORY_KEY_NAME1, strIniFilePath);
+                    }
                 }
                 else
                 {
@@ -681,9 +678,7 @@ namespace VisionRemocon
                 
                 if (nRet == 0)
                 {
-                    // The file name is taken from the registry, not from strFilePath, so a file
-                    // given on the command line is loaded but later saved to the registry path.
-                    vrFileName = readRegistory();
+                    vrFileName = strFilePath;
                     version = Convert.ToInt64(strVersion);
                     if (strAutoConnect.Equals("0"))
                     {

@@ -19,14 +19,13 @@ namespace Tests.VisionRemoconTests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-        /// <summary>The key the program reads its last settings file from (AppDefCVX).</summary>
         /// <summary>The key the program reads its last file from, as its application definition names it.</summary>
         public static string RegistryKey
         {
             get
             {
                 object defs = typeof(MainScreenForm).Assembly.GetType("VisionRemocon.Program").GetMethod("GetDefs").Invoke(null, null);
-                return (string)defs.GetType().GetMethod("GetRegistryKeyX100").Invoke(defs, null);
+                return (string)defs.GetType().GetMethod("GetRegistryKey").Invoke(defs, null);
             }
         }
 
@@ -34,7 +33,12 @@ namespace Tests.VisionRemoconTests
         private volatile MainScreenForm _form;
         private readonly Thread _thread;
 
-        public Remocon(params string[] args)
+        public Remocon(params string[] args) : this(true, args)
+        {
+        }
+
+        /// <summary>Starts the program; without clearing, it finds the last file the registry names.</summary>
+        public Remocon(bool clearLastFile, params string[] args)
         {
             Folder = Path.Combine(Path.GetTempPath(), "remocon-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
@@ -45,7 +49,10 @@ namespace Tests.VisionRemoconTests
                 string[] parts = name.Split('.');
                 program.GetType("VisionRemocon." + parts[0]).GetField(parts[1], Any).SetValue(null, null);
             }
-            Registry.CurrentUser.DeleteSubKeyTree(RegistryKey, false);
+            if (clearLastFile)
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(RegistryKey, false);
+            }
             _thread = new Thread(() =>
             {
                 MainScreenForm form = new MainScreenForm(args);
@@ -103,6 +110,21 @@ namespace Tests.VisionRemoconTests
         {
             ToolStripItem target = Control<ToolStripItem>(item);
             _form.BeginInvoke((MethodInvoker)(() => target.PerformClick()));
+        }
+
+        /// <summary>File - Save As: types the path into the save dialog and presses its Save button.</summary>
+        public void SaveAs(string path)
+        {
+            Click("ddItemFileSaveAs");
+            FileDialog dialog = Control<FileDialog>("saveFileDialog");
+            Form box = (Form)typeof(CommonDialog).GetField("form", Any).GetValue(dialog);
+            WaitFor(() => box.Visible);
+            box.Invoke((MethodInvoker)(() =>
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+            }));
+            WaitFor(() => Get(() => Form.Text).EndsWith(" - " + Path.GetFileName(path)));
         }
 
         /// <summary>Waits for a form of the type to open, on any thread, and returns it.</summary>
