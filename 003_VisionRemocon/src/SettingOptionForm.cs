@@ -276,10 +276,15 @@ namespace VisionRemocon
                 // 存在しないドライブが指定されている
                 // ドライブに溢れが発生してる場合
                 string wkDrive = "";
-                // The drive part is the first three characters, e.g. "d:\logs" gives "d:\" and
+                // A path from the root "/" of this system has that root as its drive. Otherwise
+                // the drive part is the first three characters, e.g. "d:\logs" gives "d:\" and
                 // "d:" gives "d:\". A single character is kept as is and never matches a logical
                 // drive entry, so it is always rejected.
-                if (wkStrTxtBox.Length >= 3)
+                if (System.IO.Path.GetPathRoot(wkStrTxtBox) == "/")
+                {
+                    wkDrive = "/";
+                }
+                else if (wkStrTxtBox.Length >= 3)
                 {
                     // 選択pathが ドライブ+「\」 以上の時
                     wkDrive = wkStrTxtBox.Substring(0, 3);
@@ -385,15 +390,16 @@ namespace VisionRemocon
         private bool validateInvalidCharTxtBoxSave(string strTxtBox)
         {
             // Every character is checked, and one hit is enough to return false. Backslash and
-            // colon are not rejected here, because a drive path such as "C:\" needs them. A null
-            // input throws inside the try and returns false.
+            // colon are not rejected here, because a drive path such as "C:\" needs them, nor is
+            // "/" in a path from the root "/" of this system. A null input throws inside the try
+            // and returns false.
             bool result = true;
 
             try
             {
                 //IndexOfは、文字列Strに文字(String)Valueが入っていた場合、その場所を確保。入ってない場合は、”−1”を返す。
                 //strTxtBoxに無効文字が入っていた場合（この場合は”-1”以上）、falseを返す。
-                if (strTxtBox.IndexOf(@"/") >= 0)
+                if (strTxtBox.IndexOf(@"/") >= 0 && System.IO.Path.GetPathRoot(strTxtBox) != "/")
                 {
                     result = false;
                 }
