@@ -25,11 +25,14 @@ namespace Tests.VisionRemoconTests
         /// <summary>The key the program reads its last file from, as its application definition names it.</summary>
         public static string RegistryKey
         {
-            get
-            {
-                object defs = typeof(MainScreenForm).Assembly.GetType("VisionRemocon.Program").GetMethod("GetDefs").Invoke(null, null);
-                return (string)defs.GetType().GetMethod("GetRegistryKey").Invoke(defs, null);
-            }
+            get { return Defs("GetRegistryKey"); }
+        }
+
+        /// <summary>Calls a method of the program's application definition (Program.GetDefs()).</summary>
+        private static string Defs(string method, params object[] args)
+        {
+            object defs = typeof(MainScreenForm).Assembly.GetType("VisionRemocon.Program").GetMethod("GetDefs").Invoke(null, null);
+            return (string)defs.GetType().GetMethod(method).Invoke(defs, args);
         }
 
         public readonly string Folder;
@@ -49,11 +52,7 @@ namespace Tests.VisionRemoconTests
         /// <summary>The HKLM key the program reads its install path from, as its application definition names it.</summary>
         public static string InstallKey
         {
-            get
-            {
-                object defs = typeof(MainScreenForm).Assembly.GetType("VisionRemocon.Program").GetMethod("GetDefs").Invoke(null, null);
-                return (string)defs.GetType().GetMethod("GetRegistorySubKey").Invoke(defs, new object[] { MainScreenForm.COEXIST_VERSION });
-            }
+            get { return Defs("GetRegistorySubKey", MainScreenForm.COEXIST_VERSION); }
         }
 
         public Remocon(params string[] args) : this(true, args)
