@@ -1,7 +1,5 @@
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
-using VisionRemocon;
 using Xunit;
 
 namespace Tests.VisionRemoconTests
@@ -24,17 +22,7 @@ namespace Tests.VisionRemoconTests
         {
             using (Remocon remocon = new Remocon())
             {
-                MainScreenTests.AddController(remocon, "127.0.0.1");
-                VRSettingFile.getInstance().setLogReservRootDirectory(remocon.Folder);
-                remocon.Click("toolBarBtnConnect");
-                Remocon.WaitFor(() => remocon.Enabled("toolBarBtnStartLogging"));
-                remocon.Click("toolBarBtnStartLogging");
-                Remocon.WaitFor(() => remocon.Enabled("toolBarBtnStopLogging"));
-                Thread.Sleep(1000);
-                remocon.Click("toolBarBtnStopLogging");
-                Remocon.WaitFor(() => remocon.Enabled("toolBarBtnStartLogging"));
-                TreeView tree = remocon.Control<TreeView>("systemView");
-                TreeNode logNode = remocon.Get(() => tree.Nodes[0].Nodes[0].Nodes[node]);
+                TreeNode logNode = MainScreenTests.LogForASecond(remocon, remocon.Folder)[node];
                 string folder = Path.Combine(remocon.Folder, "127.0.0.1");
 
                 Assert.DoesNotContain("The folder does not exist.", remocon.DoubleClick(logNode));

@@ -86,25 +86,36 @@ namespace Tests.VisionRemoconTests
             }
         }
 
+        /// <summary>
+        /// Adds and connects the simulated controller, logs into the folder for a second and stops;
+        /// returns the logging node's nodes once all three are there.
+        /// </summary>
+        internal static TreeNode[] LogForASecond(Remocon remocon, string folder)
+        {
+            AddController(remocon, "127.0.0.1");
+            VRSettingFile.getInstance().setLogReservRootDirectory(folder);
+            remocon.Click("toolBarBtnConnect");
+            Remocon.WaitFor(() => remocon.Enabled("toolBarBtnStartLogging"));
+            remocon.Click("toolBarBtnStartLogging");
+            Remocon.WaitFor(() => remocon.Enabled("toolBarBtnStopLogging"));
+            Thread.Sleep(1000);
+            remocon.Click("toolBarBtnStopLogging");
+            Remocon.WaitFor(() => remocon.Enabled("toolBarBtnStartLogging"));
+            // The program adds a unit's node as its first log comes in.
+            TreeView tree = remocon.Control<TreeView>("systemView");
+            TreeNode[] nodes = null;
+            Remocon.WaitFor(() => (nodes = remocon.Get(() => tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().ToArray())).Length == 3);
+            return nodes;
+        }
+
         [Fact]
         public void LogsResultsImagesAndHistoryIntoTheLogFolder()
         {
             using (Remocon remocon = new Remocon())
             {
-                AddController(remocon, "127.0.0.1");
-                VRSettingFile.getInstance().setLogReservRootDirectory(remocon.Folder);
-                remocon.Click("toolBarBtnConnect");
-                Remocon.WaitFor(() => remocon.Enabled("toolBarBtnStartLogging"));
-                remocon.Click("toolBarBtnStartLogging");
-                Remocon.WaitFor(() => remocon.Enabled("toolBarBtnStopLogging"));
-                Thread.Sleep(1000);
-                remocon.Click("toolBarBtnStopLogging");
-                Remocon.WaitFor(() => remocon.Enabled("toolBarBtnStartLogging"));
-
                 // The logging node holds the result unit, the image unit and the history.
-                TreeView tree = remocon.Control<TreeView>("systemView");
                 Assert.Equal(new[] { "[0001] Inspection", "[0001] Camera1", "History logging" },
-                    remocon.Get(() => tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
+                    LogForASecond(remocon, remocon.Folder).Select(n => remocon.Get(() => n.Text)).ToArray());
                 string folder = Path.Combine(remocon.Folder, "127.0.0.1");
                 Assert.NotEmpty(File.ReadAllLines(Path.Combine(folder, "result_unit1.csv")));
                 Assert.NotEmpty(Directory.GetFiles(folder, "Camera1_*.bmp"));

@@ -41,8 +41,7 @@ namespace Tests.VisionRemoconTests
 
                 using (Remocon second = new Remocon(path))
                 {
-                    Remocon.WaitFor(() => File.Exists(Path.Combine(logs, "127.0.0.1", "result_unit1.csv")));
-                    Assert.True(second.Enabled("toolBarBtnStopLogging"));
+                    Remocon.WaitFor(() => File.Exists(Path.Combine(logs, "127.0.0.1", "result_unit1.csv")) && second.Enabled("toolBarBtnStopLogging"));
                 }
             }
         }

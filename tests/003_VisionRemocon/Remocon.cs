@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -41,10 +42,12 @@ namespace Tests.VisionRemoconTests
 
         /// <summary>
         /// Mono takes its machine registry (HKLM) from MONO_REGISTRY_PATH once, at a process's first
-        /// registry use, which is the first Remocon here: HKLM values the tests write go to a folder of
-        /// theirs. The current user's registry, which the program and the other tests use, stays apart.
+        /// registry use, which may be any test's: set as the test assembly loads, HKLM values the tests
+        /// write go to a folder of theirs. The current user's registry, which the program and the other
+        /// tests use, stays apart.
         /// </summary>
-        static Remocon()
+        [ModuleInitializer]
+        internal static void OwnMachineRegistry()
         {
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "remocon-registry-" + Guid.NewGuid().ToString("N")));
         }
@@ -197,11 +200,27 @@ namespace Tests.VisionRemoconTests
             WaitFor(() => Get(() => Form.Text).EndsWith(" - " + Path.GetFileName(path)));
         }
 
+        /// <summary>The open forms of every thread, taken while the program's threads may open and close them.</summary>
+        public static Form[] OpenForms()
+        {
+            while (true)
+            {
+                try
+                {
+                    return Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                    // A form opened or closed meanwhile.
+                }
+            }
+        }
+
         /// <summary>Waits for a form of the type to open, on any thread, and returns it.</summary>
         public static T Opened<T>() where T : Form
         {
             T form = null;
-            WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null);
+            WaitFor(() => (form = OpenForms().OfType<T>().FirstOrDefault(f => f.Visible)) != null);
             return form;
         }
 
@@ -209,9 +228,10 @@ namespace Tests.VisionRemoconTests
         public static string Answer(DialogResult answer)
         {
             Form box = null;
-            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null);
+            WaitFor(() => (box = OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null);
             string text = Field<string>(box, "msgbox_text");
             box.Invoke((MethodInvoker)(() => box.DialogResult = answer));
+            WaitFor(() => !box.Visible);
             return text;
         }
 
@@ -221,7 +241,7 @@ namespace Tests.VisionRemoconTests
             string texts = "";
             WaitFor(() =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                Form box = OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
                 if (box != null)
                 {
                     texts += Field<string>(box, "msgbox_text") + "\n";
@@ -277,17 +297,22 @@ namespace Tests.VisionRemoconTests
         /// </summary>
         public void Close()
         {
-            // The log nodes' one-second bold flashes end by invoking on the form: they run out first.
-            foreach (Thread flash in Get(() => Field<Hashtable>(_form, "_ThreadHashTable").Values.Cast<Thread>().Concat(Field<Hashtable>(_form, "_ThreadHashTableHistory").Values.Cast<Thread>()).ToArray()))
-            {
-                flash.Join();
-            }
+            bool disconnected = false;
             _form.BeginInvoke((MethodInvoker)(() =>
             {
                 _form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), _form, "MainScreenForm_FormClosing");
                 Manager.disconnectService();
-                _form.Close();
+                disconnected = true;
             }));
+            AnswerUntil(() => disconnected);
+            // The log nodes' one-second bold flashes end by invoking on the form: once no log comes
+            // in, they run out before it closes (the program's own process would end them).
+            Thread[] flashes;
+            while ((flashes = Get(() => Field<Hashtable>(_form, "_ThreadHashTable").Values.Cast<Thread>().Concat(Field<Hashtable>(_form, "_ThreadHashTableHistory").Values.Cast<Thread>()).ToArray())).Any(f => f.IsAlive))
+            {
+                Array.ForEach(flashes, f => f.Join());
+            }
+            _form.BeginInvoke((MethodInvoker)(() => _form.Close()));
             AnswerUntil(() => _thread.Join(50));
         }
 
@@ -297,7 +322,23 @@ namespace Tests.VisionRemoconTests
             {
                 Close();
             }
-            Directory.Delete(Folder, true);
+            try
+            {
+                Directory.Delete(Folder, true);
+            }
+            catch (IOException)
+            {
+                // A logging thread may still be adding a file; the temp folder is left then.
+            }
         }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>Marks a method run as its module loads (C# 9); net48 has no such attribute of its own.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
     }
 }
