@@ -290,15 +290,17 @@ internal sealed unsafe class SimulatedController
         }
     }
 
+    /// <summary>The fonts the worker draws with, made once: libgdiplus makes and frees fonts through Pango, which is not safe while other threads draw text.</summary>
+    private static readonly Font InspectionFont = new Font(FontFamily.GenericSansSerif, 12f), ScreenFont = new Font(FontFamily.GenericMonospace, 14f);
+
     private static Bitmap DrawInspection(Record r)
     {
         var image = new Bitmap(320, 240, PixelFormat.Format24bppRgb);
         using (Graphics g = Graphics.FromImage(image))
-        using (var font = new Font(FontFamily.GenericSansSerif, 12f))
         {
             g.Clear(Color.DimGray);
             g.FillEllipse(r.judge == "OK" ? Brushes.LimeGreen : Brushes.Red, (float)(r.x / 2 - 12), (float)(r.y / 2 - 12), 24f, 24f);
-            g.DrawString("#" + r.count + " " + r.judge, font, Brushes.White, 8f, 8f);
+            g.DrawString("#" + r.count + " " + r.judge, InspectionFont, Brushes.White, 8f, 8f);
         }
         return image;
     }
@@ -322,12 +324,11 @@ internal sealed unsafe class SimulatedController
         using (var bmp = new Bitmap(ScreenWidth, ScreenHeight, PixelFormat.Format32bppArgb))
         {
             using (Graphics g = Graphics.FromImage(bmp))
-            using (var font = new Font(FontFamily.GenericMonospace, 14f))
             {
                 g.Clear(Color.FromArgb(20, 30, 60));
                 for (int i = 0; i < lines.Length; i++)
                 {
-                    g.DrawString(lines[i], font, Brushes.White, 20f, 20f + 32f * i);
+                    g.DrawString(lines[i], ScreenFont, Brushes.White, 20f, 20f + 32f * i);
                 }
             }
             BitmapData data = bmp.LockBits(new Rectangle(0, 0, ScreenWidth, ScreenHeight), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);

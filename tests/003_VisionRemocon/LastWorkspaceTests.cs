@@ -1,4 +1,5 @@
 using System.IO;
+using VisionRemocon;
 using Xunit;
 
 namespace Tests.VisionRemoconTests
@@ -41,7 +42,10 @@ namespace Tests.VisionRemoconTests
                     Assert.EndsWith(" - b.cxn", second.Get(() => second.Form.Text));
                     MainScreenTests.AddController(second, "192.0.2.1");
                     second.Click("ddItemFileSave");
-                    Remocon.WaitFor(() => File.ReadAllText(b).Contains("192.0.2.1"));
+                    // Saved once the program clears its dirty flag; the file is read after, as reading it
+                    // meanwhile would refuse the program's write.
+                    Remocon.WaitFor(() => !VRSettingFile.getInstance().getIsDirty());
+                    Assert.Contains("192.0.2.1", File.ReadAllText(b));
                     Assert.DoesNotContain("192.0.2.1", File.ReadAllText(a));
                 }
             }
