@@ -228,7 +228,19 @@ namespace Tests.VisionRemoconTests
         public static string Answer(DialogResult answer)
         {
             Form box = null;
-            WaitFor(() => (box = OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null);
+            WaitFor(() => (box = OpenMessageBox()) != null);
+            return Answer(box, answer);
+        }
+
+        /// <summary>The message box showing on any thread, or null.</summary>
+        private static Form OpenMessageBox()
+        {
+            return OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+        }
+
+        /// <summary>Answers the box and waits for it to go; returns its text.</summary>
+        private static string Answer(Form box, DialogResult answer)
+        {
             string text = Field<string>(box, "msgbox_text");
             box.Invoke((MethodInvoker)(() => box.DialogResult = answer));
             WaitFor(() => !box.Visible);
@@ -241,12 +253,10 @@ namespace Tests.VisionRemoconTests
             string texts = "";
             WaitFor(() =>
             {
-                Form box = OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                Form box = OpenMessageBox();
                 if (box != null)
                 {
-                    texts += Field<string>(box, "msgbox_text") + "\n";
-                    box.Invoke((MethodInvoker)(() => box.DialogResult = DialogResult.OK));
-                    WaitFor(() => !box.Visible);
+                    texts += Answer(box, DialogResult.OK) + "\n";
                 }
                 return done();
             });
