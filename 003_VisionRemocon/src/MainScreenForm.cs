@@ -1,4 +1,4 @@
-using Microsoft.Win32;
+﻿using Microsoft.Win32;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -739,7 +739,7 @@ namespace VisionRemocon
 
         /// <summary>
         /// Searches the boot file's controller as Add controller does (USB, or Ethernet at its
-        /// address), registers what answers and connects it. Returns its list number, or -1 when
+        /// address), registers what answers, unless the workspace holds it, and connects it. Returns its list number, or -1 when
         /// nothing answered; the search has then shown its message.
         /// </summary>
         private int connectVEBootController()
@@ -752,7 +752,10 @@ namespace VisionRemocon
             {
                 _controllerManager.findControlEthernet(_strVEBootIP);
             }
-            int intSystemId = _controllerManager.addFindController(VisionRemocon.Properties.Settings.Default.STATE_BOOT);
+            // One the loaded workspace already holds is updated from the search, as Connect all does.
+            int intSystemId = _controllerManager.getControllerInstanceAddress(_strVEBootIP) != null
+                ? _controllerManager.updateFindController()
+                : _controllerManager.addFindController(VisionRemocon.Properties.Settings.Default.STATE_BOOT);
             if (intSystemId == -1)
             {
                 return -1;

@@ -33,6 +33,36 @@ namespace Tests.VisionRemoconTests
         }
 
         [Fact]
+        public void ALastWorkspaceHoldingTheBootFilesControllerHasThatOneConnectedAndShown()
+        {
+            string folder = Remocon.BootFile("ActiveController=ETHER:127.0.0.1");
+            try
+            {
+                using (Remocon first = new Remocon())
+                {
+                    MainScreenTests.AddController(first, "127.0.0.1");
+                    // Without connecting at start, the workspace's controller has no system ID yet.
+                    first.Do(() => VRSettingFile.getInstance().setAutoConnect(false));
+                    first.SaveAs(Path.Combine(first.Folder, "one.cxn"));
+                    first.Close();
+
+                    // A message at start would hold the form from showing.
+                    using (Remocon second = new Remocon(false, "-r"))
+                    {
+                        RDTViewForm view = Remocon.Opened<RDTViewForm>();
+                        Assert.Equal("127.0.0.1", second.Get(() => view.Tag));
+                        Assert.Equal(new[] { "127.  0.  0.  1 (Simulated controller)" }, second.Nodes());
+                        Assert.True(second.Enabled("toolBarBtnDisconnect"));
+                    }
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void AnAddressNobodyAnswersShowsTheConnectMessage()
         {
             string folder = Remocon.BootFile("ActiveController=ETHER:192.0.2.1");
