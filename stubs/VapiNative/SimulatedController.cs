@@ -679,7 +679,13 @@ internal sealed unsafe class SimulatedController
                 Put(resultUnits->fileName, 256, Path.Combine(root, ResultFileName));
             }
         }
-        Post(() => RaiseLog(log, systemId, Header, JalderiaStatus.JALDERIA_SUCCESS, 0));
+        // The header follows the answer a trigger later, as over a network: the caller has then
+        // taken the answer and marked its log started.
+        Post(() =>
+        {
+            Thread.Sleep(TriggerInterval);
+            RaiseLog(log, systemId, Header, JalderiaStatus.JALDERIA_SUCCESS, 0);
+        });
         return JalderiaStatus.JALDERIA_SUCCESS;
     }
 
