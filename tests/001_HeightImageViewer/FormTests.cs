@@ -173,7 +173,12 @@ namespace Tests.HeightImageViewerTests
                 viewer.WriteGrayImage("W002_contrast_0001.bmp", 8, 6, (x, y) => 20);
 
                 // The button opens the folder dialog; the folder is typed in and OK pressed.
-                viewer.Form.BeginInvoke((MethodInvoker)(() => viewer.Control<ToolStripButton>("btnFolderSelect").PerformClick()));
+                bool chosen = false;
+                viewer.Form.BeginInvoke((MethodInvoker)(() =>
+                {
+                    viewer.Control<ToolStripButton>("btnFolderSelect").PerformClick();
+                    chosen = true;
+                }));
                 FolderSelectDialog dialog = null;
                 Viewer.WaitFor(() => (dialog = viewer.Get(() => Application.OpenForms.OfType<FolderSelectDialog>().FirstOrDefault())) != null);
                 viewer.Do(() =>
@@ -181,8 +186,9 @@ namespace Tests.HeightImageViewerTests
                     dialog.HeightImageFolderPath = viewer.Folder;
                     Viewer.Field<Button>(dialog, "btnOK").PerformClick();
                 });
-                // Next is pressed once the dialog has closed and its folder is taken.
-                Viewer.WaitFor(() => viewer.Get(() => !Application.OpenForms.OfType<FolderSelectDialog>().Any()));
+                // Next is pressed once the click has returned: the dialog has closed and its folder is
+                // taken (the dialog leaves the open forms before that).
+                Viewer.WaitFor(() => chosen);
 
                 Click(viewer, "btnNext");
                 viewer.WaitForQueue();
