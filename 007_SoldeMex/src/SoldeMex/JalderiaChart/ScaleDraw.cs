@@ -299,6 +299,30 @@ namespace SoldeMex.JalderiaChart
         }
 
         /// <summary>
+        /// Draws the labels of the ticks in the scale's shown range, each where position places it
+        /// for its size.
+        /// </summary>
+        protected void DrawScaleLabels(Graphics g, List<double> scaleStepPoint, JalderiaChartScaleItem scaleItem, Func<double, SizeF, RectangleF> position)
+        {
+            using (Brush drawText = JalderiaChart.TextFont.GetBrush())
+            {
+                try
+                {
+                    foreach (double scaleValue in scaleStepPoint)
+                    {
+                        // 表示範囲外の場合、処理を行わない
+                        if (scaleValue < scaleItem.ShowMin || scaleValue > scaleItem.ShowMax)
+                            continue;
+                        string label = GetScaleLabel(scaleValue, scaleItem);
+                        SizeF labelSize = g.MeasureString(label, JalderiaChart.TextFont.Font);
+                        g.DrawString(label, JalderiaChart.TextFont.Font, drawText, position(scaleValue, labelSize));
+                    }
+                }
+                catch (Exception) { }
+            }
+        }
+
+        /// <summary>
         /// スケールラベルの文字列を取得する
         /// </summary>
         /// <param name="scaleValue">scaleValue</param>

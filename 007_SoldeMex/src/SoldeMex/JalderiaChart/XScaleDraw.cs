@@ -69,22 +69,7 @@ namespace SoldeMex.JalderiaChart
                 scale.XScale.ScaleStyle
             );
             // 目盛ラベルを描画
-            using (Brush drawText = JalderiaChart.TextFont.GetBrush())
-            {
-                try
-                {
-                    foreach (double position in scaleStepPoint)
-                    {
-                        // 表示範囲外の場合、処理を行わない
-                        if (position < scale.XScale.ShowMin || position > scale.XScale.ShowMax)
-                            continue;
-                        string label = GetScaleLabel(position, scale.XScale);
-                        SizeF labelSize = g.MeasureString(label, JalderiaChart.TextFont.Font);
-                        g.DrawString(label, JalderiaChart.TextFont.Font, drawText, GetXScaleLabelPosition(position, labelSize));
-                    }
-                }
-                catch (Exception) { }
-            }
+            DrawScaleLabels(g, scaleStepPoint, scale.XScale, GetXScaleLabelPosition);
             // 単位を描画
             DrawXUnit(g);
         }

@@ -69,22 +69,7 @@ namespace SoldeMex.JalderiaChart
                 scale.YScale.ScaleStyle
             );
             // 目盛ラベルを描画
-            using (Brush drawText = JalderiaChart.TextFont.GetBrush())
-            {
-                try
-                {
-                    foreach (double position in scaleStepPoint)
-                    {
-                        // 表示範囲外の場合、処理を行わない
-                        if (position < scale.YScale.ShowMin || position > scale.YScale.ShowMax)
-                            continue;
-                        string label = GetScaleLabel(position, scale.YScale);
-                        SizeF labelSize = g.MeasureString(label, JalderiaChart.TextFont.Font);
-                        g.DrawString(label, JalderiaChart.TextFont.Font, drawText, GetYScaleLabelPosition(position, labelSize));
-                    }
-                }
-                catch (Exception) { }
-            }
+            DrawScaleLabels(g, scaleStepPoint, scale.YScale, GetYScaleLabelPosition);
             // 単位を描画
             DrawYUnit(g);
         }
