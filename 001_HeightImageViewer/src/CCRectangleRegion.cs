@@ -909,6 +909,7 @@ namespace HeightImageViewer
             {
                 // Move calls CalcAttributes again; the recursion ends because the next pass finds
                 // the shape inside the area, or sees a zero shift.
+                NeedCalcAttributes = true;
                 Move(moveX, moveY);
             }
         }
