@@ -587,7 +587,7 @@ namespace HeightImageViewer
 					{
 						// The step is cut so that min lands on -maxRange: with min -4800, step 500
 						// and maxRange 5000, the step becomes 200.
-						zoomStep = maxRange + table.PaletteRangeMin;
+						zoomStep = Math.Max(0, maxRange + table.PaletteRangeMin);
 					}
 					table.PaletteRangeMax -= zoomStep;
 					table.PaletteRangeMin -= zoomStep;
@@ -601,7 +601,7 @@ namespace HeightImageViewer
 					if (maxRange < table.PaletteRangeMax + zoomStep)
 					{
 						// Likewise, the step is cut so that max lands on maxRange.
-						zoomStep = maxRange - table.PaletteRangeMax;
+						zoomStep = Math.Max(0, maxRange - table.PaletteRangeMax);
 					}
 					table.PaletteRangeMax += zoomStep;
 					table.PaletteRangeMin += zoomStep;

@@ -33,6 +33,13 @@ namespace Tests.HeightImageViewerTests
             {
                 viewer.Run("OpenFile:" + viewer.WriteHeightImage("a.bmp", 16, 12, Ramp));
 
+                // The start sets twice the measuring range, whose minimum already lies below it,
+                // so a shift down leaves the range where it is.
+                Assert.Equal(-8190, viewer.Heights.PaletteRangeMin);
+                Click(viewer, "btnRangeShiftDown");
+                Assert.Equal(8190, viewer.Heights.PaletteRangeMax);
+                Assert.Equal(-8190, viewer.Heights.PaletteRangeMin);
+
                 // View type 0 measures ±4.095 mm.
                 Click(viewer, "btnRangeReset");
                 Assert.Equal(4095, viewer.Heights.PaletteRangeMax);
