@@ -46,7 +46,14 @@ namespace HeightImageViewer
         {
             // Throws InvalidOperationException when the queue is empty, so callers must check
             // Count first.
-            string command = Dequeue();
+            // The reader thread and the UI thread both take commands; the dequeue is locked on
+            // the queue, as their enqueues are, but a command runs outside the lock because some
+            // commands Invoke onto the UI thread.
+            string command;
+            lock (this)
+            {
+                command = Dequeue();
+            }
             this.ExecCommand(command);
         }
 

@@ -1122,8 +1122,8 @@ namespace HeightImageViewer
             lock (this._commandQueue)
             {
                 this._commandQueue.Enqueue("OpenBackupImage");
+                this._commandQueue.Exec();
             }
-            this._commandQueue.Exec();
 
             this.applyHeightRangeIndicator();
         }
