@@ -513,6 +513,10 @@ namespace VisionRemocon
                 controller.detectController();
 
                 VapiStatus status = ControllerManager.getInstance().getFindResult(out vapiCommSystemInfoList);
+                if (status != VapiStatus.Status.Success)
+                {
+                    return;
+                }
                 // Each result is copied field by field into a new instance for the grid list.
                 listControllerForDataGrid = new VapiCommSystemInfo[vapiCommSystemInfoList.Length];
 
@@ -1278,7 +1282,7 @@ namespace VisionRemocon
                     beforeConControllerListModel.setIPAddress(dataGridController[DATAGRID_COL_INDEX_IP, i].Value.ToString());
 
                     // コントローラ名を得る
-                    beforeConControllerListModel.setControllerName(dataGridController[DATAGRID_COL_INDEX_CONTNAME, i].Value.ToString());
+                    beforeConControllerListModel.setControllerName(Convert.ToString(dataGridController[DATAGRID_COL_INDEX_CONTNAME, i].Value));
 
                     // システムIDを得る
                     beforeConControllerListModel.setSystemID(int.Parse(dataGridController[DATAGRID_COL_INDEX_SYSTEMID, i].Value.ToString()));
@@ -1287,7 +1291,7 @@ namespace VisionRemocon
                     beforeConControllerListModel.setDeviceType((VapiCommSystemInfo.CommDeviceType)dataGridController[DATAGRID_COL_INDEX_DEVICETYPE, i].Value);
 
                     // ポート名を得る
-                    beforeConControllerListModel.setPortName(dataGridController[DATAGRID_COL_INDEX_PORTNAME, i].Value.ToString());
+                    beforeConControllerListModel.setPortName(Convert.ToString(dataGridController[DATAGRID_COL_INDEX_PORTNAME, i].Value));
 
                     // チェックされているかを格納
                     beforeConControllerListModel.setChecked(Boolean.Parse(dataGridController[DATAGRID_COL_INDEX_CHECKBOX, i].Value.ToString()));
