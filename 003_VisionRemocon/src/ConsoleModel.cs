@@ -272,8 +272,8 @@ namespace VisionRemocon
 
                 Logger.writeLogOrDebug("!! ConsoleModel : keyUp : remoteControl キー設定(キーアップ)API呼び出し開始");
                 // Periodic status polling is stopped around the send so that it does not
-                // interleave with this key command. It is resumed only after the status has been
-                // checked and reported.
+                // interleave with this key command. It is resumed after the status has been
+                // checked and reported, or after an exception.
                 status = remoteControl(sysid, VapiConsoleKeyCode.VAPI_CONSOLE_KEY_UP, subKey, intKeyRepeatCount);
                 Logger.writeLogOrDebug("!! ConsoleModel : keyUp :remoteControl キー設定(キーアップ)API呼び出し終了 　: " + status.val);
 
@@ -291,6 +291,7 @@ namespace VisionRemocon
                 strLog = logTime + "!! ConsoleModel : keyUp 例外発生 キーアップ：\n" + e;
                 Console.WriteLine(strLog);
                 Logger.writeLog(strLog);
+                ControllerManager.getInstance().restartInterval();
             }
             return status;
         }
@@ -321,6 +322,7 @@ namespace VisionRemocon
             catch (Exception e)
             {
                 Logger.writeLogOrDebug("!! ConsoleModel : keyLeftUp 例外発生 キーレフトアップ：\n" + e);
+                ControllerManager.getInstance().restartInterval();
             }
             return status;
         }
@@ -351,6 +353,7 @@ namespace VisionRemocon
             catch (Exception e)
             {
                 Logger.writeLogOrDebug("!! ConsoleModel : keyRightUp 例外発生 キーライトアップ：\n" + e);
+                ControllerManager.getInstance().restartInterval();
             }
             return status;
         }
@@ -381,6 +384,7 @@ namespace VisionRemocon
             catch (Exception e)
             {
                 Logger.writeLogOrDebug("!! ConsoleModel : keyRightDown 例外発生 キーライトダウン：\n" + e);
+                ControllerManager.getInstance().restartInterval();
             }
             return status;
         }
@@ -411,6 +415,7 @@ namespace VisionRemocon
             catch (Exception e)
             {
                 Logger.writeLogOrDebug("!! ConsoleModel : keyDown 例外発生 キーダウン：\n" + e);
+                ControllerManager.getInstance().restartInterval();
             }
             return status;
         }
@@ -441,6 +446,7 @@ namespace VisionRemocon
             catch (Exception e)
             {
                 Logger.writeLogOrDebug("!! ConsoleModel : keyLeft 例外発生 キーレフト：\n" + e);
+                ControllerManager.getInstance().restartInterval();
             }
             return status;
         }
@@ -471,6 +477,7 @@ namespace VisionRemocon
             catch (Exception e)
             {
                 Logger.writeLogOrDebug("!! ConsoleModel : keyLeftDown 例外発生 キーレフトダウン：\n" + e);
+                ControllerManager.getInstance().restartInterval();
             }
             return status;
         }
@@ -501,6 +508,7 @@ namespace VisionRemocon
             catch (Exception e)
             {
                 Logger.writeLogOrDebug("!! ConsoleModel : keyRight 例外発生 キーライト：\n" + e);
+                ControllerManager.getInstance().restartInterval();
             }
             return status;
         }
@@ -531,6 +539,7 @@ namespace VisionRemocon
             catch (Exception e)
             {
                 Logger.writeLogOrDebug("!! ConsoleModel : btnConsoleKey 例外発生 コンソールキー：\n" + e);
+                ControllerManager.getInstance().restartInterval();
             }
             return status;
         }
@@ -571,6 +580,7 @@ namespace VisionRemocon
                 {
                     Logger.writeLogOrDebug("!! ConsoleModel : setKeySetting : getKeyCustomizeParam  キー割付設定API呼び出し開始");
                     result = VapiCommRemoteDesktopService.getInstance().getKeyCustomizeParam(intSystemId, out userGroupInfoArray, out keyCustomizeParams);
+                    VapiStatus paramResult = result;
                     Logger.writeLogOrDebug("!! ConsoleModel : setKeySetting : getKeyCustomizeParam  キー割付設定API呼び出し終了 　: " + result.val);
 
                     // A host operation conflict is reported to the user. All three tables then
@@ -649,11 +659,10 @@ namespace VisionRemocon
                             m_keySetStatus = true;
                         }
 
-                        // result holds the status of the last normal-key lookup (key 8), or the
-                        // getKeyCustomizeParam status when the array was empty. The simultaneous
+                        // paramResult holds the getKeyCustomizeParam status. The simultaneous
                         // tables read device values only if that status is SUCCESS.
-                        setKeySimultaneous1Setting(controller, result, userGroupInfoArray, keyCustomizeParams);
-                        setKeySimultaneous2Setting(controller, result, userGroupInfoArray, keyCustomizeParams);
+                        setKeySimultaneous1Setting(controller, paramResult, userGroupInfoArray, keyCustomizeParams);
+                        setKeySimultaneous2Setting(controller, paramResult, userGroupInfoArray, keyCustomizeParams);
                     }
                 }
                 // Runs on every path except an exception, so after a failed connect or read the
@@ -1021,6 +1030,7 @@ namespace VisionRemocon
             catch (Exception e)
             {
                 Logger.writeLogOrDebug("!! ConsoleModel : mouseOperated : 例外発生 マウス操作：\n" + e);
+                ControllerManager.getInstance().restartInterval();
             }
             return isSuccess;
         }
