@@ -328,9 +328,9 @@ namespace VisionRemocon
                             // サブメニューに付加するタグ情報を生成・登録
                             MainScreenForm.ConnectInfo connectInfo = new MainScreenForm.ConnectInfo();
                             // The window's Tag is stored as the IP for matching in
-                            // ddItemWindowLog_Click, which compares it against each log window's
-                            // Tag.ToString().
-                            connectInfo.IPAddress = loggingView.Tag.ToString();
+                            // ddItemWindowLog_Click, which compares it against the address held in
+                            // each log window's Tag.
+                            connectInfo.IPAddress = ((string[])loggingView.Tag)[0];
                             connectInfo.isLog = true;
                             m.Tag = connectInfo;
 
@@ -440,7 +440,7 @@ namespace VisionRemocon
                                 continue;
                             }
                         }
-                        string loggingViewFormTag = form.Tag.ToString();
+                        string loggingViewFormTag = (form.Tag is string[]) ? ((string[])form.Tag)[0] : form.Tag.ToString();
 
                         if (loggingViewFormTag == strIP)
                         {
@@ -737,7 +737,10 @@ namespace VisionRemocon
 
                         saveViewLayout();
                         _vrSettingFile.setVrFileName(strFileName);
-                        _vrSettingFile.writerXML();
+                        if (!_vrSettingFile.writerXML())
+                        {
+                            return false;
+                        }
                     }
                     else
                     {
@@ -1022,7 +1025,7 @@ namespace VisionRemocon
 
         /// <summary>
         /// Returns true without writing when nothing changed and the configuration is not new. A
-        /// declined read-only change also returns true, so callers continue as if saved.
+        /// declined read-only change returns false.
         /// </summary>
         private bool save()
         {
@@ -1041,7 +1044,7 @@ namespace VisionRemocon
             // 読み取り専用チェックを行い、保存
             if (!openReadOnlyFileConfirm(_vrSettingFile.getVrFileName()))
             {
-                return true;
+                return false;
             }
             saveMainFormStyle();
             saveViewLayout();

@@ -63,6 +63,30 @@ namespace Tests.VisionRemoconTests
         }
 
         [Fact]
+        public void TheWindowMenuBringsTheChosenControllersLogViewToTheFront()
+        {
+            using (Remocon remocon = new Remocon())
+            {
+                TreeView tree = remocon.Control<TreeView>("systemView");
+                MainScreenTests.AddController(remocon, "127.0.0.1");
+                MainScreenTests.AddController(remocon, "192.0.2.1");
+                foreach (int node in new[] { 0, 1 })
+                {
+                    remocon.Do(() => tree.SelectedNode = tree.Nodes[node]);
+                    remocon.Click("menuItemLogView");
+                }
+                Remocon.WaitFor(() => remocon.Get(() => remocon.Form.MdiChildren.Length) == 2);
+
+                ToolStripMenuItem window = remocon.Control<ToolStripMenuItem>("menuItemWindow");
+                foreach (string address in new[] { "127.0.0.1", "192.0.2.1" })
+                {
+                    remocon.Do(() => window.DropDownItems.OfType<ToolStripMenuItem>().Single(m => m.Text.Replace(" ", "").Contains(address)).PerformClick());
+                    Assert.Equal(address, remocon.Get(() => ((string[])remocon.Form.ActiveMdiChild.Tag)[0]));
+                }
+            }
+        }
+
+        [Fact]
         public void SavedLayoutPutsTheFrontMostWindowFirst()
         {
             using (Remocon remocon = new Remocon())
