@@ -1381,9 +1381,10 @@ namespace VisionRemocon
             try
             {
                 if (this.MdiChildren == null || this.MdiChildren.Length <= 0) return;
-                for (int i = 0; i < this.MdiChildren.Length; i++)
+                Form[] children = this.MdiChildren;
+                for (int i = 0; i < children.Length; i++)
                 {
-                    Form formChild = this.MdiChildren.GetValue(i) as Form;
+                    Form formChild = children.GetValue(i) as Form;
                     // Windows are matched by resolving their tag's address to a controller index,
                     // so every window for that controller closes, whatever its log view number.
                     if (formChild is LoggingViewForm && formChild.Tag is String[] && this.getControllerListNo(((String[])formChild.Tag)[0]) == intContNo)
