@@ -34,6 +34,7 @@ namespace VisionRemocon
             if (!_mainForm.saveMDILayout())
             {
                 this.Close();
+                return;
             }
 
             _mainForm.setSystemViewLayout(_intLayoutNo);
