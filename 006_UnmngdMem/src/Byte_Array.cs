@@ -55,9 +55,9 @@ namespace UnmngdMem
             get
             {
                 if (_ArrayPtr == null || _ArrayLen <= 0)
-                    new Exception();
+                    throw new Exception();
                 // Seeded from the first element so an all-255 array returns 255; an empty array
-                // reads unallocated memory.
+                // throws.
                 Byte max = 0;
                 byte* ptr = (byte*)(IntPtr)_ArrayPtr;
                 max = ptr[0];
@@ -81,7 +81,7 @@ namespace UnmngdMem
             get
             {
                 if (_ArrayPtr == null || _ArrayLen <= 0)
-                    new Exception();
+                    throw new Exception();
                 // Seeded from the first element rather than 0, otherwise Min would always be 0.
                 Byte min = 0;
                 byte* ptr = (byte*)(IntPtr)_ArrayPtr;
