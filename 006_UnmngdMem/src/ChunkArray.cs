@@ -72,9 +72,9 @@ namespace UnmngdMem
                 for (int i = 0; i < _secondSize; i++)
                     yield return _array[_firstSize - 1][i];
             }
-            else
+            else if (_firstSize > 0)
             {
-                // Size of 0 gives zero chunks, so this indexes chunk -1 and throws.
+                // Size of 0 gives zero chunks, so nothing is yielded.
                 for (int i = 0; i < _array[_firstSize - 1].Length; i++)
                     yield return _array[_firstSize - 1][i];
             }
