@@ -189,9 +189,10 @@ namespace UnmngdMem
 
         public override unsafe void Copy(int sourceIndex, IUnmngdArray destination, int destinationIndex, int length)
         {
-            // Only upper bounds are checked, in elements; the destination is written as doubles
-            // whatever its element type.
-            if (((sourceIndex + length) > Length) || ((destinationIndex + length) > destination.Length))
+            // Only upper bounds are checked, in elements and in destination bytes; the destination
+            // is written as doubles whatever its element type.
+            if (((sourceIndex + length) > Length) || ((destinationIndex + length) > destination.Length)
+                || ((long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement))
             {
                 throw new Exception();
             }
