@@ -60,7 +60,7 @@ namespace UnmngdMem
             get
             {
                 if (_ArrayPtr == null || _ArrayLen <= 0)
-                    new Exception();
+                    throw new Exception();
                 
                 // Seeded from the first element; NaN values are not filtered, unlike Double_Array.
                 Single max = 0f;
@@ -86,7 +86,7 @@ namespace UnmngdMem
             get
             {
                 if (_ArrayPtr == null || _ArrayLen <= 0)
-                    new Exception();
+                    throw new Exception();
                 
                 Single min = 0f;
                 float* ptr = (float*)(IntPtr)_ArrayPtr;
