@@ -93,6 +93,7 @@ namespace UnmngdMem.LockableMemory.IntArray
             _ArraySize = info.GetInt32(_ArraySizeName);
             if (_intArray != null){
                  SaveToFile(_intArray);
+                _intArray.Dispose();
                 _intArray = null;
             }
         }
