@@ -229,9 +229,9 @@ namespace UnmngdMem
 
 		public static Rgb_Array CreateFromBitmap(Bitmap bmp, Point location, int baseWidth, int baseHeight, int thinRate)
 		{
-			// The crop starts at location but its size is limited only by the whole bitmap, so a
-			// location plus the base size that reaches past the edge makes Clone throw.
-			var cropRect = new Rectangle(location.X, location.Y, Math.Min(baseWidth, bmp.Width), Math.Min(baseHeight, bmp.Height));
+			// The crop starts at location and its size is limited by the space left from there to
+			// the bitmap edge.
+			var cropRect = new Rectangle(location.X, location.Y, Math.Min(baseWidth, bmp.Width - location.X), Math.Min(baseHeight, bmp.Height - location.Y));
 
 			using (var cropedImage = bmp.Clone(cropRect, bmp.PixelFormat))
 			{
@@ -346,9 +346,9 @@ namespace UnmngdMem
 							arry[nLenArry++] = 0;
 						}
 					}
-					// Skips the row padding plus thinRate - 1 whole rows to reach the next sampled
-					// row.
-					p += offset + Stride * (thinRate - 1);					
+					// Moves to the start of the next sampled row, thinRate rows below the current
+					// one.
+					p = (byte*)Scan0.ToPointer() + (y + thinRate) * Stride;
 				}
 			}
 
