@@ -106,9 +106,8 @@ namespace UnmngdMem
             if (_ArrayPtr != (IntPtr)0)
             {
                 Marshal.FreeHGlobal(_ArrayPtr);
-                // Removes the element count, while Allocate added the byte count, so for element
-                // sizes above 1 the two amounts differ.
-                GC.RemoveMemoryPressure(_ArrayLen);
+                // Removes the byte count, matching the amount Allocate added.
+                GC.RemoveMemoryPressure((long)_ArrayLen * SizeofElement);
                 _ArrayPtr = (IntPtr)0;
             }
             _ArrayLen = 0;
