@@ -33,7 +33,7 @@ namespace UnmngdMem
 
 			var pScan = (byte*)sacn0;
 			var pArry = (int*)array.Ptr;
-			for (int i = 0; i < array.Length; i++) {
+			for (int i = 0; i < array.Length && i < Width * Height; i++) {
 				var nColorIndex = 0;
 				var theValue = pArry[i];
 				// Values at or above the max take the last colour and values at or below the min
@@ -75,7 +75,7 @@ namespace UnmngdMem
 
 			var pScan = (byte*)sacn0;
 			var pArry = (short*)array.Ptr;
-			for (int i = 0; i < array.Length; i++) {
+			for (int i = 0; i < array.Length && i < Width * Height; i++) {
 				var nColorIndex = 0;
 				var theValue = pArry[i];
 				if (theValue >= VisibleMax) {
@@ -160,7 +160,7 @@ namespace UnmngdMem
 
 			var pScan = (byte*)sacn0;
 			var pArry = (byte*)array.Ptr;
-			for (int i = 0; i < array.Length; i++) {
+			for (int i = 0; i < array.Length && i < Width * Height; i++) {
 				if (pArry[i] == 0) {
 					continue;
 				}
