@@ -43,7 +43,9 @@ namespace ControlManager
         private struct MOUSEEVENT
         {
             // こんな感じの定義でLayout合わせないとダメみたい。
-            public int type;
+            // Pointer sized so the following fields start at the same offset as in the native
+            // record on both 32-bit and 64-bit processes.
+            public IntPtr type;
             /// <summary>
             /// type is left at zero in every record built here, and dx/dy stay zero with no
             /// ABSOLUTE flag, so the synthesized clicks land at the current cursor position.
