@@ -134,7 +134,8 @@ namespace SoldeMex.JalderiaChart
             // example when the X calibration is NaN and the list comes back empty.
             for (int j = 0; j < HeightData.Length && j < DrawPointFs.Count; j++)
             {
-                if (!double.IsNaN(HeightData[j]))
+                int k = (data.DataDirection == DataDirection.RightToLeft || data.DataDirection == DataDirection.TopToBottom) ? HeightData.Length - j - 1 : j;
+                if (!double.IsNaN(HeightData[k]))
                 {
                     pointF = DrawPointFs[j];
                     if (start)
