@@ -564,16 +564,16 @@ namespace SoldeMex.JalderiaChart
 
 
         /// <summary>
-        /// The bounds are the value itself and the XMax property, which goes through the direction
-        /// mapping. In vertical directions, XMax there reads _YMax.
+        /// The bounds are the value itself and the raw maximum of the same axis, so the direction
+        /// mapping does not affect them.
         /// </summary>
         internal void SetXMin(double min)
         {
-            _XMin = Utility.CheckRange(min, min, XMax);
+            _XMin = Utility.CheckRange(min, min, _XMax);
         }
         internal void SetYMin(double min)
         {
-            _YMin = Utility.CheckRange(min, min, YMax);
+            _YMin = Utility.CheckRange(min, min, _YMax);
         }
 
     }
