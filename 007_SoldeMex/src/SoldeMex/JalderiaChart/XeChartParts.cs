@@ -79,7 +79,7 @@ namespace SoldeMex.JalderiaChart
             public bool Visible
             {
                 get { return _Visible; }
-                set { _Visible = true; }
+                set { _Visible = value; }
             }
 
             /// <summary>
