@@ -177,9 +177,9 @@ namespace SoldeMex
             {
                 return int.MaxValue;
             }
-            // The cast applies to Math.Abs(_val) before the division, so this is an integer
-            // division by the scale factor.
-            return (int)Math.Abs(_val) / _fracVal;
+            // The division by the scale factor is done in double, and the cast then truncates
+            // toward zero.
+            return (int)(Math.Abs(_val) / _fracVal);
         }
         /// <summary>
         /// 小数点取得。
