@@ -321,11 +321,18 @@ namespace SoldeMex.JalderiaGrid
         /// <param name="g"></param>
         private void DrawColumn(Graphics g)
         {
-            // Cleared even when column headers are hidden, so DrawItem then draws no cells rather
-            // than stale ones.
+            // Cleared and refilled even when column headers are hidden, so DrawItem draws the
+            // current cells rather than stale ones.
             _DrawingColumnList.Clear();
             if (!_XeGrid.ColumnVisible)
             {
+                foreach (ColumnItem item in _XeGrid.Columns)
+                {
+                    if (item.ItemVisible && IsDrawingColumnArea(_XeGrid.IsResize ? item.ResizableClientRectangle : item.ClientRectangle))
+                    {
+                        _DrawingColumnList.Add(item);
+                    }
+                }
                 return;
             }
 
