@@ -48,6 +48,7 @@ namespace SoldeMex.JalderiaGrid
         {
             // Must run while the grid is still attached, because the base TearDown clears the grid
             // reference.
+            JalderiaGrid.UpdateEvent -= Recieve_UpdateEvent;
             DeleteEditEvent();
 
             //EditBoxをCustomGridのコントロールから除去
