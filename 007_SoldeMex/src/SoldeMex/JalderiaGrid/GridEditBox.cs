@@ -135,7 +135,7 @@ namespace SoldeMex.JalderiaGrid
                     case GridValueType.Int:
                         {
                             // The cast throws when Value is null or of another type; the catch
-                            // then leaves the result null, and null is stored in the cell.
+                            // then keeps the cell's current value.
                             valueFromTextBox = Utility.ConvertFromString(Text, (int)Item.Value);
                             break;
                         }
@@ -167,6 +167,7 @@ namespace SoldeMex.JalderiaGrid
             // * Conversion failure from string, etc
             catch (Exception)
             {
+                valueFromTextBox = Item.Value;
             }
 
             return valueFromTextBox;
