@@ -20,7 +20,10 @@ namespace SoldeMex.JalderiaGrid
             try
             {
                 //コンポーネントを廃棄する
-                Teardown(_IntersectionItem);
+                if (_IntersectionItem != null)
+                {
+                    Teardown(_IntersectionItem);
+                }
                 // The intersection is released first because it is a single item, not a list.
                 _Columns.ForEach(Teardown);
                 _Columns.Clear();
