@@ -217,12 +217,12 @@ namespace SoldeMex.JalderiaGrid
         }
 
         /// <summary>
-        /// Only row visibility and resize style changes re-run SetEvent; column visibility is not
-        /// handled here.
+        /// Row visibility, column visibility and resize style changes re-run SetEvent.
         /// </summary>
         protected virtual void CustomGrid_UpdateEvent(Object sender, UpdateEventArgs e)
         {
-            if ((e.EventID == EventID.UpdateRowVisible) || (e.EventID == EventID.UpdateResizeStyle))
+            if ((e.EventID == EventID.UpdateRowVisible) || (e.EventID == EventID.UpdateColumnVisible) ||
+                (e.EventID == EventID.UpdateResizeStyle))
             {
                 this.SetEvent();
             }
