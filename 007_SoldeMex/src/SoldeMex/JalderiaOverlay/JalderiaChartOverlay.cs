@@ -299,6 +299,7 @@ namespace SoldeMex.JalderiaOverlay
             // Detaches the mouse handlers while the chart reference is still valid. The order
             // matters, because _Chart is cleared just below.
             this.Visible = false;
+            this.CancelTimer();
 
             //クラスオブジェクトを手放す
             this._Canvas = null;
