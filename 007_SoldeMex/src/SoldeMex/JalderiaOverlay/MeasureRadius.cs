@@ -457,7 +457,14 @@ namespace SoldeMex.JalderiaOverlay
 				// 2.5 with XCaribration 1 gives index 3. Only overflow is turned into a
 				// JalderiaException; a NaN or infinite quotient also overflows Convert.ToInt32,
 				// but an index beyond MainData is not checked here.
-				return Convert.ToInt32(Math.Ceiling(xValue / data.XCaribration));
+				double quotient = xValue / data.XCaribration;
+				double nearest = Math.Round(quotient);
+				// A marker lying exactly on a sample maps to that sample even if the division is inexact.
+				if (nearest * data.XCaribration == xValue)
+				{
+					quotient = nearest;
+				}
+				return Convert.ToInt32(Math.Ceiling(quotient));
 			}
 			catch (OverflowException ex)
 			{
