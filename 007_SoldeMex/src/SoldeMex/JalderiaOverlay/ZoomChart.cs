@@ -401,7 +401,10 @@ namespace SoldeMex.JalderiaOverlay
                     default:
                         { break; }
                 }
-                SetShowScale();
+                if (this.XStart != this.XEnd && this.YStart != this.YEnd)
+                {
+                    SetShowScale();
+                }
             }
             else
             {
