@@ -246,7 +246,7 @@ namespace Keyence.Ve.Interop
         {
             get
             {
-                return new VapiUnitImageProperty_Array(&_uthis->targetUnitProperty, 100);
+                return new VapiUnitImageProperty_Array(&_uthis->targetUnitProperty, MAX_NUM_TARGET_UNITS);
             }
         }
         public unsafe Int32 initCurrentUnitId
