@@ -51,7 +51,7 @@ namespace Keyence.Ve.Interop
 			}
 			set
 			{
-				if (index >= _arrayNum)
+				if (index < 0 || index >= _arrayNum)
 				{
 					throw new IndexOutOfRangeException();
 				}
