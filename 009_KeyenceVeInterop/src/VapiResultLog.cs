@@ -166,7 +166,7 @@ namespace Keyence.Ve.Interop {
 
 		unsafe public VapiResultLogUnitInfo this[int index] {
 			get {
-				if (index >= _arrayNum) { throw new IndexOutOfRangeException(); }
+				if (index < 0 || index >= _arrayNum) { throw new IndexOutOfRangeException(); }
 				else { return new VapiResultLogUnitInfo((AppResultLogUnitInfo*)(_arrayPtr + index)); }
 			}
 		}
