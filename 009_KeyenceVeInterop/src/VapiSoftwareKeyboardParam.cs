@@ -302,6 +302,8 @@ namespace Keyence.Ve.Interop
                     // that value is 3 or 4; otherwise the setter throws.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     // The destination size caps the copy at 5120 bytes. A count of UInt32.MaxValue
@@ -358,6 +360,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_EN's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 5152), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -410,6 +414,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_GE's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 10272), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -462,6 +468,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_TC's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 15392), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -514,6 +522,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_SC's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 20512), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -566,6 +576,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_KR's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 25632), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -618,6 +630,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_TH's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 30752), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -670,6 +684,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_FR's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 35872), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -722,6 +738,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_IT's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 40992), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -774,6 +792,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_ES's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 46112), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -826,6 +846,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_ID's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 51232), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -878,6 +900,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_PT's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 56352), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -931,6 +955,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_VI's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 61472), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1076,6 +1102,8 @@ namespace Keyence.Ve.Interop
                     // This tests APP_JP's value, since the switch to it has already happened.
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 66856), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1128,6 +1156,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 71976), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1180,6 +1210,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 77096), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1232,6 +1264,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 82216), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1284,6 +1318,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 87336), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1336,6 +1372,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 92456), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1388,6 +1426,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 97576), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1440,6 +1480,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 102696), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1492,6 +1534,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 107816), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1544,6 +1588,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 112936), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1596,6 +1642,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 118056), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1648,6 +1696,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 123176), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
@@ -1700,6 +1750,8 @@ namespace Keyence.Ve.Interop
                 {
                     if (3 != Module1.stringConvertController_getLanguage(convCtrl) && 4 != Module1.stringConvertController_getLanguage(convCtrl))
                     {
+                        System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void*)v);
+                        Module1.stringConvertController_changeLanguage(convCtrl, currentLang);
                         throw new System.IndexOutOfRangeException();
                     }
                     Module1.strncpy_s((sbyte*)((byte*)this._uthis + 128296), NATIVE_DEFAULT_STR_LEN, v, System.UInt32.MaxValue);
