@@ -220,10 +220,10 @@ namespace Keyence.Ve.Interop
                 int type = Module1.JalderiaVariant_type_get(_uthis);
                 switch (type)
                 {
-                    // An untyped variant is first written with 0 through the same call ival uses,
-                    // then wrapped as pointer code 9.
+                    // An untyped variant is first set to code 9 holding a null pointer, then
+                    // wrapped as pointer code 9.
                     case -1:
-                        Module1.JalderiaVariant_set(_uthis, 0);
+                        Module1.JalderiaVariant_set(_uthis, 9, (void*) null, 0);
                         return new VapiVariant.VoidPtr(Module1.JalderiaVariant_value_get(_uthis), 9);
 
                     case 9:
