@@ -255,7 +255,8 @@ namespace UnmngdMem
 		public override void Copy(int sourceIndex, IUnmngdArray destination, int destinationIndex, int length)
 		{
 
-			if (((sourceIndex + length) > Length) || ((destinationIndex + length) > destination.Length))
+			if (((sourceIndex + length) > Length) || ((destinationIndex + length) > destination.Length)
+				|| ((long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement))
 			{
 				throw new Exception();
 			}

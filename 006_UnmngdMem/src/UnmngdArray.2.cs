@@ -461,7 +461,8 @@ namespace UnmngdMem
 		public override unsafe void  Copy(int sourceIndex, IUnmngdArray destination, int destinationIndex, int length)
 		{
 			if (sourceIndex + length > this.Length
-				|| destinationIndex + length > destination.Length) {
+				|| destinationIndex + length > destination.Length
+				|| (long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement) {
 					throw new Exception();
 			}
 
@@ -721,7 +722,8 @@ namespace UnmngdMem
 		public override unsafe  void  Copy(int sourceIndex, IUnmngdArray destination, int destinationIndex, int length)
 		{
 			if (sourceIndex + length > this.Length
-				|| destinationIndex + length > destination.Length) {
+				|| destinationIndex + length > destination.Length
+				|| (long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement) {
 					throw new Exception();
 			}
 
@@ -923,7 +925,8 @@ namespace UnmngdMem
 		public override unsafe  void  Copy(int sourceIndex, IUnmngdArray destination, int destinationIndex, int length)
 		{
 			if (sourceIndex + length > this.Length
-				|| destinationIndex + length > destination.Length) {
+				|| destinationIndex + length > destination.Length
+				|| (long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement) {
 					throw new Exception();
 			}
 
