@@ -59,6 +59,7 @@ namespace UnmngdMem.LockableMemory.ByteArray
             if(_byteArray != null)
             {
                 this.SaveToFile(_byteArray);
+                _byteArray.Dispose();
                 _byteArray = null;
             }
             

@@ -59,6 +59,7 @@ namespace UnmngdMem.LockableMemory.DoubleArray
             if(_doubleArray != null)
             {
                 this.SaveToFile(_doubleArray);
+                _doubleArray.Dispose();
                 _doubleArray = null;
             }
         }

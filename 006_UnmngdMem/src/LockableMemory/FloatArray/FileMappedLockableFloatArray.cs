@@ -80,6 +80,7 @@ namespace UnmngdMem.LockableMemory.FloatArray
             if (_floatArray != null)
             {
                 this.SaveToFile(_floatArray);
+                _floatArray.Dispose();
                 _floatArray = null;
             }
         }

@@ -102,6 +102,7 @@ namespace UnmngdMem.LockableMemory.RgbArray
             _Height = info.GetInt32(_HeightName);
             if (_rgbArray != null){
                  SaveToFile(_rgbArray);
+                _rgbArray.Dispose();
                 _rgbArray = null;
             }
         }

@@ -87,6 +87,7 @@ namespace UnmngdMem.LockableMemory.ShortArray
             _ArraySize = info.GetInt32(_ArraySizeName);
             if (_shortArray != null){
                  SaveToFile(_shortArray);
+                _shortArray.Dispose();
                 _shortArray = null;
             }
         }
