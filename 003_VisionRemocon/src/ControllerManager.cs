@@ -2122,15 +2122,19 @@ namespace VisionRemocon
         {
             VapiStatus status = new VapiStatus();
             status.val = VapiStatus.Status.SUCCESS;
-            // Interval updating is paused around the cancel request and resumed afterwards.
-            // restartInterval is not in a finally block, so an exception from the cancel leaves
-            // the stop flag set.
+            // Interval updating is paused around the cancel request and resumed afterwards, also
+            // when the cancel throws.
             getInstance().stopInterval();
-
-            Logger.writeLogOrDebug("!! ControlｌerManager : forceTimeOut 強制タイムアウトAPI呼び出し開始");
-            status = VapiCommControllerFindService.getInstance().cancelFindRequest();
-            Logger.writeLogOrDebug("!! ControlｌerManager : forceTimeOut 強制タイムアウトAPI呼び出し終了 : " + status.val);
-            getInstance().restartInterval();
+            try
+            {
+                Logger.writeLogOrDebug("!! ControlｌerManager : forceTimeOut 強制タイムアウトAPI呼び出し開始");
+                status = VapiCommControllerFindService.getInstance().cancelFindRequest();
+                Logger.writeLogOrDebug("!! ControlｌerManager : forceTimeOut 強制タイムアウトAPI呼び出し終了 : " + status.val);
+            }
+            finally
+            {
+                getInstance().restartInterval();
+            }
             return status;
         }
 
