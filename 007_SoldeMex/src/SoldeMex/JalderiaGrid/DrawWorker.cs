@@ -375,10 +375,18 @@ namespace SoldeMex.JalderiaGrid
         /// <param name="g"></param>
         private void DrawRow(Graphics g)
         {
-            // Cleared even when row headers are hidden, so DrawItem then draws no cells.
+            // Cleared and refilled even when row headers are hidden, so DrawItem draws the
+            // current cells rather than stale ones.
             _DrawingRowList.Clear();
             if (!_XeGrid.RowVisible)
             {
+                foreach (RowItem item in _XeGrid.Rows)
+                {
+                    if (item.ItemVisible && IsDrawingRowArea(_XeGrid.IsResize ? item.ResizableClientRectangle : item.ClientRectangle))
+                    {
+                        _DrawingRowList.Add(item);
+                    }
+                }
                 return;
             }
 
