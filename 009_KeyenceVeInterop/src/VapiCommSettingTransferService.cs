@@ -366,6 +366,7 @@ namespace Keyence.Ve.Interop
 						_type = Module1.sm(pInstance);
 						if (_type != 3 && _type != 4)
 						{
+							Marshal.FreeHGlobal((IntPtr)((void *)_result));
 							throw new System.IndexOutOfRangeException();
 						}
 						// The destination count 61 is the 60-character name limit plus its

@@ -86,7 +86,7 @@ namespace Keyence.Ve.Interop {
 				// bytes.
 				if (vMckCount >= 101)
 				{
-					if (conv->getMode() != 3 && conv->getMode() != 4) { throw new IndexOutOfRangeException(); }
+					if (conv->getMode() != 3 && conv->getMode() != 4) { Marshal.FreeHGlobal(ptrTmp); throw new IndexOutOfRangeException(); }
 				}
 				VapiNativeString.copyTruncated(_uthis->unitName, 101, uTmp);
 				Marshal.FreeHGlobal(ptrTmp);
@@ -112,7 +112,7 @@ namespace Keyence.Ve.Interop {
 				// Same rule for the 256-byte file name field: at most 255 bytes are stored.
 				if (vMckCount >= 256)
 				{
-					if (conv->getMode() != 3 && conv->getMode() != 4) { throw new IndexOutOfRangeException(); }
+					if (conv->getMode() != 3 && conv->getMode() != 4) { Marshal.FreeHGlobal(ptrTmp); throw new IndexOutOfRangeException(); }
 				}
 				VapiNativeString.copyTruncated(_uthis->fileName, 256, uTmp);
 				Marshal.FreeHGlobal(ptrTmp);

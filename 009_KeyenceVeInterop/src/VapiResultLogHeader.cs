@@ -71,7 +71,7 @@ namespace Keyence.Ve.Interop {
 				// unless the mode is 3 or 4, in which case it is cut to 60 bytes.
 				if (vMckCount >= 61)
 				{
-					if (conv->getMode() != 3 && conv->getMode() != 4) { throw new IndexOutOfRangeException(); }
+					if (conv->getMode() != 3 && conv->getMode() != 4) { Marshal.FreeHGlobal(ptrTmp); throw new IndexOutOfRangeException(); }
 				}
 				VapiNativeString.copyTruncated(_uthis->settingName, 61, uTmp);
 				Marshal.FreeHGlobal(ptrTmp);
