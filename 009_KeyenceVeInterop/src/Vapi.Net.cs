@@ -184,7 +184,7 @@ namespace Keyence.Ve.Interop
             get
             {
                 // Only the upper bound is checked against the count given at creation.
-                if (index >= this._arrayNum)
+                if (index < 0 || index >= this._arrayNum)
                     throw new IndexOutOfRangeException();
                 else
                     return new VapiHistoryTransferCapturePos((AppHistoryTransferCapturePos*)((byte *)this._arrayPtr + index * 20));
@@ -469,7 +469,7 @@ namespace Keyence.Ve.Interop
         {
             get
             {
-                if (index >= this._arrayNum)
+                if (index < 0 || index >= this._arrayNum)
                     throw new IndexOutOfRangeException();
                 else
                     return new VapiImageLogUnitInfo((AppImageLogUnitInfo*)((byte *)this._arrayPtr + index * 108));

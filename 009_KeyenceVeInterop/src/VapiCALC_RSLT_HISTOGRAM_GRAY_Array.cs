@@ -37,7 +37,7 @@ namespace Keyence.Ve.Interop
             get
             {
                 // An index equal to or above the count throws. With 3 entries, index 3 fails.
-                if (index >= _arrayNum)
+                if (index < 0 || index >= _arrayNum)
                 {
                     throw new System.IndexOutOfRangeException();
                 }

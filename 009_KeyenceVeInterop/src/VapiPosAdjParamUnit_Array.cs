@@ -37,7 +37,7 @@ namespace Keyence.Ve.Interop
             {
                 // An index at or above the count given at construction throws
                 // IndexOutOfRangeException.
-                if (index >= this._arrayNum)
+                if (index < 0 || index >= this._arrayNum)
                 {
                     throw new System.IndexOutOfRangeException();
                 }

@@ -185,7 +185,7 @@ namespace Keyence.Ve.Interop{
         {
             get
             {
-                if (index >= _arrayNum)
+                if (index < 0 || index >= _arrayNum)
                 {
                     throw new IndexOutOfRangeException();
                 }

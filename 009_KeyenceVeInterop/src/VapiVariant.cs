@@ -723,7 +723,7 @@ namespace Keyence.Ve.Interop
                 {
                     // The count is tested before the type, so a scalar view throws here rather
                     // than reaching the null return below.
-                    if (index >= _arrayNum)
+                    if (index < 0 || index >= _arrayNum)
                     {
                         throw new System.IndexOutOfRangeException();
                     }
@@ -944,7 +944,7 @@ namespace Keyence.Ve.Interop
                 {
                     // Count before type, as in Integer: a scalar view throws instead of returning
                     // null.
-                    if (index >= _arrayNum)
+                    if (index < 0 || index >= _arrayNum)
                     {
                         throw new System.IndexOutOfRangeException();
                     }
@@ -1199,7 +1199,7 @@ namespace Keyence.Ve.Interop
             {
                 get
                 {
-                    if (index >= _arrayNum)
+                    if (index < 0 || index >= _arrayNum)
                     {
                         throw new System.IndexOutOfRangeException();
                     }
@@ -1404,7 +1404,7 @@ namespace Keyence.Ve.Interop
             {
                 get
                 {
-                    if (index >= _arrayNum)
+                    if (index < 0 || index >= _arrayNum)
                     {
                         throw new System.IndexOutOfRangeException();
                     }
@@ -1567,7 +1567,7 @@ namespace Keyence.Ve.Interop
             {
                 get
                 {
-                    if (index >= _arrayNum)
+                    if (index < 0 || index >= _arrayNum)
                     {
                         throw new System.IndexOutOfRangeException();
                     }
@@ -1728,7 +1728,7 @@ namespace Keyence.Ve.Interop
             {
                 get
                 {
-                    if (index >= _arrayNum)
+                    if (index < 0 || index >= _arrayNum)
                     {
                         throw new System.IndexOutOfRangeException();
                     }
@@ -1910,7 +1910,7 @@ namespace Keyence.Ve.Interop
             {
                 get
                 {
-                    if (index >= _arrayNum)
+                    if (index < 0 || index >= _arrayNum)
                     {
                         throw new System.IndexOutOfRangeException();
                     }

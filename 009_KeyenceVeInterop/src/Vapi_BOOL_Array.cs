@@ -34,7 +34,7 @@ namespace Keyence.Ve.Interop
             get
             {
                 // An index equal to the count or above throws before native memory is touched.
-                if (index >= _arrayNum)
+                if (index < 0 || index >= _arrayNum)
                 {
                     throw new IndexOutOfRangeException();
                 }
@@ -44,7 +44,7 @@ namespace Keyence.Ve.Interop
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                if (index >= _arrayNum)
+                if (index < 0 || index >= _arrayNum)
                 {
                     throw new IndexOutOfRangeException();
                 }

@@ -33,7 +33,7 @@ namespace Keyence.Ve.Interop
             get
             {
                 // An index equal to the count or above throws before native memory is touched.
-                if (index >= _arrayNum)
+                if (index < 0 || index >= _arrayNum)
                 {
                     throw new IndexOutOfRangeException();
                 }
@@ -41,7 +41,7 @@ namespace Keyence.Ve.Interop
             }
             set
             {
-                if (index >= _arrayNum)
+                if (index < 0 || index >= _arrayNum)
                 {
                     throw new IndexOutOfRangeException();
                 }

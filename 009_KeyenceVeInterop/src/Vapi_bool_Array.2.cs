@@ -33,7 +33,7 @@ namespace Keyence.Ve.Interop
             get
             {
                 // An index equal to the count or above throws before any native read.
-                if (index >= _arrayNum)
+                if (index < 0 || index >= _arrayNum)
                 {
                     throw new IndexOutOfRangeException();
                 }
@@ -43,7 +43,7 @@ namespace Keyence.Ve.Interop
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                if (index >= _arrayNum)
+                if (index < 0 || index >= _arrayNum)
                 {
                     throw new IndexOutOfRangeException();
                 }

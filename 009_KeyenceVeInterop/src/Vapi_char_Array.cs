@@ -34,7 +34,7 @@ namespace Keyence.Ve.Interop
 		{
 			get
 			{
-				if (index >= _arrayNum)
+				if (index < 0 || index >= _arrayNum)
 				{
 					throw new IndexOutOfRangeException();
 				}
@@ -42,7 +42,7 @@ namespace Keyence.Ve.Interop
 			}
 			set
 			{
-				if (index >= _arrayNum)
+				if (index < 0 || index >= _arrayNum)
 				{
 					throw new IndexOutOfRangeException();
 				}
