@@ -488,9 +488,8 @@ namespace UnmngdMem
 			get
 			{
 				var p1 = _ArrayPtr;
-				// The created exception is never thrown, so an empty array still goes on to read
-				// the first element.
-				if (_ArrayLen <= 0) { new Exception(); }
+				// An empty array throws rather than read a first element it does not have.
+				if (_ArrayLen <= 0) { throw new Exception(); }
 
 				// Seeding with the first element instead of 0 lets an all-negative array return
 				// its real maximum.
@@ -513,7 +512,7 @@ namespace UnmngdMem
 			get
 			{
 				var p1 = _ArrayPtr;
-				if (_ArrayLen <= 0) { new Exception(); }
+				if (_ArrayLen <= 0) { throw new Exception(); }
 
 				short nMin = 0;
 				var pPixel = (short*)_ArrayPtr;
@@ -612,7 +611,7 @@ namespace UnmngdMem
 			{
 
 				var p1 = _ArrayPtr;
-				if (_ArrayLen <= 0) { new Exception(); }
+				if (_ArrayLen <= 0) { throw new Exception(); }
 
 				uint nMax = 0;
 				var pPixel = (uint*)_ArrayPtr;
@@ -633,7 +632,7 @@ namespace UnmngdMem
 			{
 
 				var p1 = _ArrayPtr;
-				if (_ArrayLen <= 0) { new Exception(); }
+				if (_ArrayLen <= 0) { throw new Exception(); }
 
 				uint nMin = 0;
 				var pPixel = (uint*)_ArrayPtr;
@@ -815,7 +814,7 @@ namespace UnmngdMem
 			{
 
 				var p1 = _ArrayPtr;
-				if (_ArrayLen <= 0) { new Exception(); }
+				if (_ArrayLen <= 0) { throw new Exception(); }
 
 				ushort nMax = 0;
 				var pPixel = (ushort*)_ArrayPtr;
@@ -836,7 +835,7 @@ namespace UnmngdMem
 			{
 
 				var p1 = _ArrayPtr;
-				if (_ArrayLen <= 0) { new Exception(); }
+				if (_ArrayLen <= 0) { throw new Exception(); }
 
 				ushort nMin = 0;
 				var pPixel = (ushort*)_ArrayPtr;
