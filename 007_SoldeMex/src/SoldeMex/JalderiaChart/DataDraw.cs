@@ -279,9 +279,9 @@ namespace SoldeMex.JalderiaChart
                         y = HeightData[HeightData.Length - j - 1] * data.YCaribration;
                         if (double.IsNaN(HeightData[HeightData.Length - j - 1]))
                         {
-                            // In the reversed and vertical directions a NaN sample is not a gap.
-                            // It is pinned to the lower of the range start and the scaled data
-                            // minimum, so the curve drops to the bottom or left edge.
+                            // In the reversed and vertical directions a NaN sample still gets a
+                            // point, pinned to the lower of the range start and the scaled data
+                            // minimum; DrawDataIndividual skips it as a gap.
                             y = Math.Min(ystart, data.YMin * data.YCaribration);
                         }
                         break;
