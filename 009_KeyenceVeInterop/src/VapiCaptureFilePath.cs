@@ -74,15 +74,15 @@ namespace Keyence.Ve.Interop {
 				// and the length check below is in bytes.
 				IntPtr ptrTmp = Marshal.StringToHGlobalAnsi(tmp);
 				sbyte* uTmp = (sbyte*)ptrTmp.ToPointer();
-				sbyte* vMckInnerValue = uTmp;
+				sbyte* textEnd = uTmp;
 				if (*uTmp != 0)
 				{
-					do { ++vMckInnerValue; } while (*vMckInnerValue != 0);
+					do { ++textEnd; } while (*textEnd != 0);
 				}
-				int vMckCount = (int)(vMckInnerValue - uTmp);
+				int textLength = (int)(textEnd - uTmp);
 				// Unlike the other text fields there is no mode exception: 256 bytes or more
 				// always throws, so at most 255 bytes are stored.
-				if (vMckCount >= 256) { throw new IndexOutOfRangeException(); }
+				if (textLength >= 256) { throw new IndexOutOfRangeException(); }
 				VapiNativeString.copyTruncated(_uthis->_filePath_, 256, uTmp);
 				Marshal.FreeHGlobal(ptrTmp);
 			}

@@ -73,18 +73,18 @@ namespace Keyence.Ve.Interop {
 				string tmp = value;
 				IntPtr ptrTmp = conv->toNativeString(tmp);
 				sbyte* uTmp = (sbyte*)ptrTmp.ToPointer();
-				sbyte* vMckInnerValue = uTmp;
+				sbyte* textEnd = uTmp;
 				// Counts bytes of the converted native text up to its terminator, not managed
 				// characters.
 				if (*uTmp != 0)
 				{
-					do { ++vMckInnerValue; } while (*vMckInnerValue != 0);
+					do { ++textEnd; } while (*textEnd != 0);
 				}
-				int vMckCount = (int)(vMckInnerValue - uTmp);
+				int textLength = (int)(textEnd - uTmp);
 				// The field holds 101 bytes, so 100 bytes or fewer fit with the terminator. Longer
 				// text throws unless the converter mode is 3 or 4, in which case it is cut to 100
 				// bytes.
-				if (vMckCount >= 101)
+				if (textLength >= 101)
 				{
 					if (conv->getMode() != 3 && conv->getMode() != 4) { Marshal.FreeHGlobal(ptrTmp); throw new IndexOutOfRangeException(); }
 				}
@@ -103,14 +103,14 @@ namespace Keyence.Ve.Interop {
 				string tmp = value;
 				IntPtr ptrTmp = conv->toNativeString(tmp);
 				sbyte* uTmp = (sbyte*)ptrTmp.ToPointer();
-				sbyte* vMckInnerValue = uTmp;
+				sbyte* textEnd = uTmp;
 				if (*uTmp != 0)
 				{
-					do { ++vMckInnerValue; } while (*vMckInnerValue != 0);
+					do { ++textEnd; } while (*textEnd != 0);
 				}
-				int vMckCount = (int)(vMckInnerValue - uTmp);
+				int textLength = (int)(textEnd - uTmp);
 				// Same rule for the 256-byte file name field: at most 255 bytes are stored.
-				if (vMckCount >= 256)
+				if (textLength >= 256)
 				{
 					if (conv->getMode() != 3 && conv->getMode() != 4) { Marshal.FreeHGlobal(ptrTmp); throw new IndexOutOfRangeException(); }
 				}

@@ -61,15 +61,15 @@ namespace Keyence.Ve.Interop {
 				string tmp = value;
 				IntPtr ptrTmp = conv->toNativeString(tmp);
 				sbyte* uTmp = (sbyte*)ptrTmp.ToPointer();
-				sbyte* vMckInnerValue = uTmp;
+				sbyte* textEnd = uTmp;
 				if (*uTmp != 0)
 				{
-					do { ++vMckInnerValue; } while (*vMckInnerValue != 0);
+					do { ++textEnd; } while (*textEnd != 0);
 				}
-				int vMckCount = (int)(vMckInnerValue - uTmp);
+				int textLength = (int)(textEnd - uTmp);
 				// The field holds 61 bytes, so up to 60 bytes plus terminator. Longer text throws
 				// unless the mode is 3 or 4, in which case it is cut to 60 bytes.
-				if (vMckCount >= 61)
+				if (textLength >= 61)
 				{
 					if (conv->getMode() != 3 && conv->getMode() != 4) { Marshal.FreeHGlobal(ptrTmp); throw new IndexOutOfRangeException(); }
 				}
