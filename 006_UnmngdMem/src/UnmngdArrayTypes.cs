@@ -315,7 +315,6 @@ namespace UnmngdMem
 			// Integer division drops the remainder, so a width of 10 with thinRate 3 gives 3
 			// samples.
 			int nLen = (nWidth / thinRate) * (nHeight / thinRate);
-			int offset = Stride - bmpData.Width ;
 
 			arry = new byte[nLen * 3];
 
