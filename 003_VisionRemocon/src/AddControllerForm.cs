@@ -513,6 +513,7 @@ namespace VisionRemocon
                 controller.detectController();
 
                 VapiStatus status = ControllerManager.getInstance().getFindResult(out vapiCommSystemInfoList);
+                // A failed search keeps the earlier list and grid as they are.
                 if (status != VapiStatus.Status.Success)
                 {
                     return;
@@ -531,12 +532,8 @@ namespace VisionRemocon
                     listControllerForDataGrid[i]._systemId = vapiCommSystemInfoList[i]._systemId;
                 }
 
-                // The grid is rebuilt only when the search succeeds.
-                if (status == VapiStatus.Status.Success)
-                {
-                    // DataGridを設定
-                    setDataGrid();
-                }
+                // DataGridを設定
+                setDataGrid();
             }
             catch
             {
