@@ -192,7 +192,7 @@ namespace UnmngdMem
             // Only upper bounds are checked, in elements and in destination bytes; the destination
             // is written as doubles whatever its element type.
             if (((sourceIndex + length) > Length) || ((destinationIndex + length) > destination.Length)
-                || ((long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement))
+                || OverrunsDestination(destination, destinationIndex, length))
             {
                 throw new Exception();
             }

@@ -172,7 +172,7 @@ namespace UnmngdMem
         public override unsafe void Copy(int sourceIndex, IUnmngdArray destination, int destinationIndex, int length)
         {
             if (((sourceIndex + length) > Length) || ((destinationIndex + length) > destination.Length)
-                || ((long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement))
+                || OverrunsDestination(destination, destinationIndex, length))
             {
                 throw new Exception();
             }

@@ -256,7 +256,7 @@ namespace UnmngdMem
 		{
 
 			if (((sourceIndex + length) > Length) || ((destinationIndex + length) > destination.Length)
-				|| ((long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement))
+				|| OverrunsDestination(destination, destinationIndex, length))
 			{
 				throw new Exception();
 			}

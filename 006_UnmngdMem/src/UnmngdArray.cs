@@ -55,6 +55,16 @@ namespace UnmngdMem
         [DllImport("msvcrt.dll")]
         protected static extern void memset(IntPtr dest, int c, int count);
 
+        /// <summary>
+        /// Whether length elements of this array, written from destinationIndex on, reach past the
+        /// destination's buffer in bytes; the typed copies write this array's element size
+        /// whatever the destination's type.
+        /// </summary>
+        protected bool OverrunsDestination(IUnmngdArray destination, int destinationIndex, int length)
+        {
+            return (long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement;
+        }
+
         public void CopyTo(IUnmngdArray destination)
         {
             if (destination == null)

@@ -461,7 +461,7 @@ namespace UnmngdMem
 		{
 			if (sourceIndex + length > this.Length
 				|| destinationIndex + length > destination.Length
-				|| (long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement) {
+				|| OverrunsDestination(destination, destinationIndex, length)) {
 					throw new Exception();
 			}
 
@@ -721,7 +721,7 @@ namespace UnmngdMem
 		{
 			if (sourceIndex + length > this.Length
 				|| destinationIndex + length > destination.Length
-				|| (long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement) {
+				|| OverrunsDestination(destination, destinationIndex, length)) {
 					throw new Exception();
 			}
 
@@ -924,7 +924,7 @@ namespace UnmngdMem
 		{
 			if (sourceIndex + length > this.Length
 				|| destinationIndex + length > destination.Length
-				|| (long)(destinationIndex + length) * SizeofElement > (long)destination.Length * destination.SizeofElement) {
+				|| OverrunsDestination(destination, destinationIndex, length)) {
 					throw new Exception();
 			}
 
