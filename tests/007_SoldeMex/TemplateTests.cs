@@ -48,6 +48,13 @@ namespace Tests.SoldeMexTests
             }
         }
 
+        /// <summary>Also keeps a delegate, which a template file may not bring back.</summary>
+        [Serializable]
+        private class Formatted : CountOver
+        {
+            public Converter<int, string> Format = Convert.ToString;
+        }
+
         /// <summary>Appends its name to the file's log and reports the result it was given.</summary>
         [Serializable]
         private class Step : IImageProcessComponent
@@ -226,6 +233,11 @@ namespace Tests.SoldeMexTests
             File.Copy(TemplateLibrary.GetAnalysisTemplateFileName(_Template), TemplateLibrary.GetImageProcessTemplateFileName(_Template));
             Assert.False(templates.ImportImageProcess(_Template, true));
             Assert.Equal("kept", templates.GetImageProcessComponents().Single().Name);
+
+            var foreign = new TemplateManager.Manager();
+            foreign.AddAnalysisComponent(new Formatted());
+            Assert.True(foreign.ExportAnalyze(_Template));
+            Assert.False(templates.ImportAnalyze(_Template));
         }
     }
 }

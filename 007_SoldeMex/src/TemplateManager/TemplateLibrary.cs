@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Soap;
@@ -9,6 +12,47 @@ namespace TemplateManager
 {
     public static class TemplateLibrary
     {
+        /// <summary>
+        /// The framework types a template may hold besides primitives and enums: plain values and
+        /// the list the templaters save. Types of this program and of plug-ins all bind.
+        /// </summary>
+        private static readonly Type[] PlainFrameworkTypes = { typeof(string), typeof(decimal), typeof(DateTime), typeof(TimeSpan), typeof(List<>), typeof(Point), typeof(PointF), typeof(Size), typeof(SizeF), typeof(Rectangle), typeof(RectangleF), typeof(Color), typeof(Font) };
+
+        /// <summary>
+        /// Binds the types a template file names and refuses the other framework types (delegates
+        /// among them), so that loading a file builds no object that acts as it is loaded.
+        /// </summary>
+        private sealed class TemplateBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName), true);
+                if (!IsTemplateType(type))
+                {
+                    throw new SerializationException(typeName);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        /// A type of this program or of a plug-in (outside the global assembly cache), a primitive,
+        /// an enum or one of PlainFrameworkTypes, or an array or generic made of these.
+        /// </summary>
+        private static bool IsTemplateType(Type type)
+        {
+            if (type.HasElementType)
+            {
+                return IsTemplateType(type.GetElementType());
+            }
+            if (type.IsGenericType && !type.IsGenericTypeDefinition)
+            {
+                return IsTemplateType(type.GetGenericTypeDefinition()) && Array.TrueForAll(type.GetGenericArguments(), IsTemplateType);
+            }
+            return (!type.Assembly.GlobalAssemblyCache && type.Assembly != typeof(object).Assembly)
+                || type.IsPrimitive || type.IsEnum || Array.IndexOf(PlainFrameworkTypes, type) >= 0;
+        }
+
         public static bool DefaultSerialize(string outPutFileName, object target)
         {
             return BinarySerialize(outPutFileName, target);
@@ -42,7 +86,7 @@ namespace TemplateManager
             target = null;
             try
             {
-                BinaryFormatter deserializer = new BinaryFormatter();
+                BinaryFormatter deserializer = new BinaryFormatter { Binder = new TemplateBinder() };
                 using (FileStream fileStream = new FileStream(inputFileName, FileMode.Open))
                 {
                     target = deserializer.Deserialize(fileStream);
@@ -84,7 +128,7 @@ namespace TemplateManager
             target = null;
             try
             {
-                SoapFormatter deserializer = new SoapFormatter();
+                SoapFormatter deserializer = new SoapFormatter { Binder = new TemplateBinder() };
                 using (FileStream fileStream = new FileStream(inputFileName, FileMode.Open))
                 {
                     target = deserializer.Deserialize(fileStream);
