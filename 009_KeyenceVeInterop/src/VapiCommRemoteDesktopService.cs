@@ -76,8 +76,8 @@ namespace Keyence.Ve.Interop
         {
             if (this._bUnmageCreated)
             {
-                // Both branches only clear the pointer; this wrapper never releases the native
-                // object itself.
+                // An owned native object is deleted; a borrowed one is only let go.
+                Module1.delete(this._uthis);
                 this._uthis = (AppCommRemoteDesktopService*)((void*)0);
             }
             else

@@ -44,12 +44,13 @@ namespace Keyence.Ve.Interop
 		}
 
 		/// <summary>
-		/// Both branches only drop the pointer, so disposal never frees the native services object.
+		/// An owned native services object is deleted; a borrowed one is only let go.
 		/// </summary>
 		private unsafe void __clean()
 		{
 			if (_bUnmageCreated)
 			{
+				Module1.delete(_uthis);
 				_uthis = null;
 			}
 			else

@@ -58,11 +58,12 @@ namespace Keyence.Ve.Interop
         }
 
         /// <summary>
-        /// The ownership flag does not change the result: the pointer is cleared in both branches,
-        /// and every later call passes null to native code.
+        /// An owned native object is deleted; a borrowed one is only let go. Either way the pointer
+        /// is cleared, and every later call passes null to native code.
         /// </summary>
         private unsafe void clone_unsafe() {
             if( _bUnmageCreated ){
+                Module1.delete(_uthis);
                 _uthis = null;
             }else{
                 _uthis = null;
