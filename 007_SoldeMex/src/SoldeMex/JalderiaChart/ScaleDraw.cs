@@ -53,9 +53,8 @@ namespace SoldeMex.JalderiaChart
 
                 if (style == ScaleStyle.Inward)
                 {
-                    // Inward ticks point into the plot. With the axis at the top they go up in
-                    // pixels, otherwise down. This sign choice is unusual, so check the axis
-                    // position convention before changing it.
+                    // Inward ticks point into the plot. LeftOrTop is BottomLeft, the X axis at the
+                    // bottom, so they go up in pixels there and down with the axis at the top.
                     if (JalderiaChart.XAxis.Position == AxisPosition.LeftOrTop)  //始点が上にある
                     {
                         endPoint.Y -= scaleLength;

@@ -156,8 +156,9 @@ namespace SoldeMex.JalderiaImage
         }
         //Dataから合った色を作り出す．
         private Color GetColorFromColorPallet(double data) {
-            // With equal bounds (including the NaN defaults compared here) or no palette, every
-            // pixel gets Color.Empty.
+            // With equal bounds or no palette, every pixel gets Color.Empty. NaN bounds never
+            // compare equal; their NaN ratio is clamped to 0 (CompareTo puts NaN below 0), so every
+            // pixel gets the first colour.
             if (_MaximumValueOfColorPallet == _MinimumValueOfColorPallet || ColorPallet == null || ColorPallet.Length == 0)
                 return Color.Empty;
 
